@@ -45,8 +45,9 @@ namespace Kanapes.Docking_Elements
         private void LogPanel_Resize(object sender, EventArgs e)
         {
             // The ID and Time columns take 100 of the 120 pixels, so a 600-pixel panel gives the
-            // message column 480.
-            listViewLog.Columns[3].Width = this.Width - 120;
+            // message column 480. Auto-scaling may resize the panel before the columns are added.
+            if (listViewLog.Columns.Count > 3)
+                listViewLog.Columns[3].Width = this.Width - 120;
         }
     }
 }

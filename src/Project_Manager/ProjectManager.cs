@@ -1,5 +1,4 @@
 using System.IO;
-using Kanapes.UI;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Kanapes.Project_Manager;
-using WDK.API.CouchDb;
-using WDK.API.CouchDb.Data;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Edit;

@@ -1,0 +1,180 @@
+using System;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Edit;
+using Syncfusion.Windows.Forms.Edit.Enums;
+using System.IO;
+using Kanapes.Project_Manager;
+using System.Text;
+
+namespace Kanapes.Tab_Elements
+{
+    public partial class RewriteFunctionTab: Syncfusion.Windows.Forms.Office2007Form
+    {
+        /// <summary>
+        /// Identify the target: _server must match a configured server's Address, or the lookups
+        /// below return null.
+        /// </summary>
+        string _server = string.Empty;
+        string _database = string.Empty;
+        string _document = string.Empty;
+        int _index;
+
+        FormMain _formMain;
+
+        bool _isModified = false;
+        /// <summary>
+        /// Stays true while the constructor fills the editor, so the initial text does not mark the
+        /// tab as modified.
+        /// </summary>
+        bool _isFirstLoad = true;
+
+        public RewriteFunctionTab(FormMain formMain, string server, string database, string document, int index) {
+            InitializeComponent();
+
+            this._formMain = formMain;
+            this._server = server;
+            this._database = database;
+            this._document = document;
+            this._index = index;
+
+            (this as Form).Text = "_rewrites/Rule " + (this._index + 1);
+            labelDocumentName.Text = _database + "/" + _document + "/_rewrites/Rule " + (_index + 1);
+
+            UpdateEditorConfiguration();
+
+            // Find returns null when no server has this address, and the next line would then
+            // throw.
+            var requestedServer = this._formMain.currentProject.Servers.Find(item => item.Address == this._server);
+
+            // The rule is JSON, so it is indented as JSON.
+            editControlCode.Text = new JsonFormatter(requestedServer.GetRewriteFunction(this._database, this._document, this._index)).Format();
+
+            this._isFirstLoad = false;
+        }
+
+        public void UpdateEditorConfiguration() {
+            // Reloading the configuration clears the text, so non-blank text is set aside and
+            // restored afterwards, and restoring it does not count as an edit.
+            editControlCode.SetEncoding(System.Text.Encoding.ASCII);
+
+            string text = string.Empty;
+
+            if (!string.IsNullOrWhiteSpace(editControlCode.Text)) {
+                 text = editControlCode.Text;
+                    editControlCode.Text = string.Empty;
+            }
+
+            editControlCode.Configurator.Open(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\TextEditorConfig.xml");
+            editControlCode.ApplyConfiguration("JScript");
+
+            if (!string.IsNullOrWhiteSpace(text)) {
+                editControlCode.Text = text;
+                // Restoring the saved text raises TextChanging after the first load, so the flag
+                // is cleared again here.
+                this._isModified = false;
+            }
+        }
+
+        public override void Refresh() {
+            base.Refresh();
+            UpdateEditorConfiguration();
+        }
+
+        private void toolStripButtonSave_Click(object sender, EventArgs e) {
+            if (_isModified) {
+                Save();
+            }
+        }
+
+        private void editControlCode_KeyDown(object sender, KeyEventArgs e) {
+            // Ctrl+S saves only when there are changes, and is marked handled either way so the
+            // control does not act on it.
+            if (e.Control && e.KeyCode == Keys.S) {
+
+                if (_isModified) {
+                    Save();
+                }
+
+                e.Handled = true;
+            }
+        }
+
+        private void Save() {
+
+            var requestedServer = this._formMain.currentProject.Servers.Find(item => item.Address == this._server);
+
+            try {
+
+                // Converts to ASCII with an empty replacement fallback, so any non-ASCII character
+                // is dropped instead of becoming '?'. Line feeds become the platform newline
+                // first, and the outer whitespace is trimmed.
+                string editTextWithoutControlChar = System.Text.Encoding.ASCII.GetString(System.Text.Encoding.Convert(
+                    System.Text.Encoding.UTF8,
+                    System.Text.Encoding.GetEncoding(
+                        System.Text.Encoding.ASCII.EncodingName,
+                        new System.Text.EncoderReplacementFallback(string.Empty),
+                        new System.Text.DecoderExceptionFallback()),
+                        System.Text.Encoding.UTF8.GetBytes(editControlCode.Text.Replace("\n", Environment.NewLine).Trim())));
+
+                // Removes the 0x13 control character too, since it is valid ASCII and survives the
+                // conversion above.
+                requestedServer.SetRewriteFunction(this._database, this._document, this._index, editTextWithoutControlChar.Replace("\x13", ""));
+
+                this._formMain.SelectProjectExplorerNode(this._server, this._database, this._document);
+                this._formMain.RefreshProjectExplorer();
+
+            } catch (Exception ex) {
+                this._formMain.globalFunctions.ShowWarning("The Rewrite Function could not be updated!" + Environment.NewLine + ex.Message);
+                // On failure the modified flag stays set, so closing will prompt again.
+                return;
+            }
+            this._formMain.globalFunctions.ShowMessage("The Rewrite Function was updated successfully!");
+            this._isModified = false;
+        }
+
+        private void toolStripButtonDelete_Click(object sender, EventArgs e) {
+
+            if (this._formMain.globalFunctions.ShowConfirmationYN("Are you sure you want to delete the Rewrite Function?") == DialogResult.Yes) {
+                var requestedServer = this._formMain.currentProject.Servers.Find(item => item.Address == this._server);
+
+                try {
+                    requestedServer.DeleteRewriteFunction(this._database, this._document, this._index);
+                } catch (Exception ex) {
+                    this._formMain.LogAppend("Error Deleting Rewrite Function: " + ex.Message);
+                    return;
+                }
+                this._formMain.LogAppend("Deleted Rewrite Function number " + (this._index + 1));
+                this._formMain.SelectProjectExplorerNode(this._server, this._database, this._document);
+                this._formMain.RefreshProjectExplorer();
+                this.Close();
+            }
+        }
+
+        /// <summary>
+        /// Yes saves before the close goes on, but a failed save does not cancel the close and the
+        /// edits are lost.
+        /// </summary>
+        private void RewriteFunctionTab_FormClosing(object sender, FormClosingEventArgs e) {
+            if (_isModified) {
+                var result = _formMain.globalFunctions.ShowConfirmationYNC("The current Document has been modified. Would you like to save the changes?");
+
+                if (result == DialogResult.Cancel) {
+                    e.Cancel = true;
+                    return;
+                }
+
+                if (result == DialogResult.Yes) {
+                    Save();
+                }
+            }
+        }
+
+        private void editControlCode_TextChanging(object sender, TextChangingEventArgs e) {
+            // Every edit after construction marks the tab dirty, even when it restores the
+            // original text.
+            if (!_isFirstLoad) {
+                this._isModified = true;
+            }
+        }
+    }
+}

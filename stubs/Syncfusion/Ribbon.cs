@@ -1,0 +1,147 @@
+// Stand-in for the commercial UI toolkit's ribbon (namespace Syncfusion.Windows.Forms.Tools), built
+// on System.Windows.Forms: a menu button that opens the Office menu and one tab page per ribbon tab.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Syncfusion.Windows.Forms.Tools
+{
+    public class RibbonForm : Office2007Form
+    {
+        public enum ColorSchemeType { Silver, Blue, Black }
+
+        public ColorSchemeType ColorScheme { get; set; }
+
+        public Image HelpButtonImage { get; set; }
+    }
+
+    /// <summary>A tool strip group of a ribbon tab or a merged tab bar.</summary>
+    public class ToolStripEx : ToolStrip
+    {
+        public enum ColorScheme { Managed, Silver, Blue, Black }
+
+        public Image Image { get; set; }
+
+        public bool ShowLauncher { get; set; }
+
+        public bool Office12Mode { get; set; }
+    }
+
+    /// <summary>The area of a ribbon tab that holds its tool strip groups.</summary>
+    public class RibbonPanel : FlowLayoutPanel
+    {
+        public int ScrollPosition { get; set; }
+    }
+
+    /// <summary>A ribbon tab: its caption and the panel shown when it is selected.</summary>
+    public class ToolStripTabItem : Component
+    {
+        public ToolStripTabItem()
+        {
+            Panel = new RibbonPanel { Dock = DockStyle.Fill };
+        }
+
+        public RibbonPanel Panel { get; }
+
+        public string Name { get; set; }
+
+        public string Text { get; set; }
+
+        public int Position { get; set; }
+
+        public Size Size { get; set; }
+    }
+
+    /// <summary>The drop-down opened by the ribbon's menu button; a click on an item raises ItemClicked.</summary>
+    public class OfficeMenu : ToolStripDropDown
+    {
+        public OfficeMenu()
+        {
+            LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+        }
+
+        public ToolStrip MainPanel => this;
+    }
+
+    public class RibbonHeader
+    {
+        private readonly RibbonControlAdv _ribbon;
+
+        internal RibbonHeader(RibbonControlAdv ribbon)
+        {
+            _ribbon = ribbon;
+        }
+
+        public void AddMainItem(ToolStripTabItem item)
+        {
+            _ribbon.AddTab(item);
+        }
+    }
+
+    public class RibbonSystemText
+    {
+        public string QuickAccessDialogDropDownName { get; set; }
+    }
+
+    public class RibbonControlAdv : Panel, ISupportInitialize
+    {
+        private readonly Button _menuButton = new Button { Text = "Menu", Dock = DockStyle.Left, Width = 60 };
+        private readonly TabControl _tabs = new TabControl { Dock = DockStyle.Fill };
+
+        public RibbonControlAdv()
+        {
+            Dock = DockStyle.Top;
+            Header = new RibbonHeader(this);
+            Controls.Add(_tabs);
+            Controls.Add(_menuButton);
+            _menuButton.Click += (sender, e) => OfficeMenu.Show(_menuButton, new Point(0, _menuButton.Height));
+        }
+
+        public RibbonHeader Header { get; }
+
+        public OfficeMenu OfficeMenu { get; } = new OfficeMenu();
+
+        public RibbonSystemText SystemText { get; } = new RibbonSystemText();
+
+        public Image MenuButtonImage { get; set; }
+
+        public ToolStripEx.ColorScheme OfficeColorScheme { get; set; }
+
+        public bool QuickPanelVisible { get; set; }
+
+        internal void AddTab(ToolStripTabItem item)
+        {
+            TabPage page = new TabPage(item.Text);
+            page.Controls.Add(item.Panel);
+            _tabs.TabPages.Add(page);
+        }
+
+        public void SetUseInQuickAccessMenu(ToolStripItem item, bool use)
+        {
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            // Tab captions are set after AddMainItem in designer code, so they are read again here.
+            for (int i = 0; i < _tabs.TabPages.Count; i++)
+            {
+                _tabs.TabPages[i].Text = ((RibbonPanel)_tabs.TabPages[i].Controls[0]).Text;
+            }
+        }
+    }
+
+    /// <summary>The tool strips of a tab, shown inside the tab instead of merged into the ribbon.</summary>
+    public class RibbonPanelMergeContainer : FlowLayoutPanel
+    {
+        public ToolStripEx.ColorScheme OfficeColorScheme { get; set; }
+
+        public int ScrollPosition { get; set; }
+
+        public bool ShowLauncher { get; set; }
+    }
+}
