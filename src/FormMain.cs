@@ -338,14 +338,15 @@ using Kanapes.Docking_Elements;
                 if (fileDialogResult == System.Windows.Forms.DialogResult.OK)
                 {
                     // Worked example: for "C:\Work\Demo.kp" with a three-character extension
-                    // ".kp", the name starts after the last backslash and drops the extension,
-                    // giving "Demo". The name length counts only what follows the last backslash,
-                    // so the extension length must match the one the dialog appended.
-                    this.currentProject.Name = saveFileDialog.FileName.Substring(saveFileDialog.FileName .LastIndexOf("\\") + 1, saveFileDialog.FileName.Length - saveFileDialog.FileName.LastIndexOf("\\") - 1 - globalFunctions.ProjectFileExtension.Length);
-                    // Location is everything before the last backslash, without the trailing
+                    // ".kp", the name starts after the last separator (a backslash, or the slash
+                    // that a file dialog under Mono answers with) and drops the extension, giving
+                    // "Demo". The name length counts only what follows the last separator, so the
+                    // extension length must match the one the dialog appended.
+                    this.currentProject.Name = saveFileDialog.FileName.Substring(saveFileDialog.FileName .LastIndexOfAny(new[] { '\\', '/' }) + 1, saveFileDialog.FileName.Length - saveFileDialog.FileName.LastIndexOfAny(new[] { '\\', '/' }) - 1 - globalFunctions.ProjectFileExtension.Length);
+                    // Location is everything before the last separator, without the trailing
                     // separator, so "C:\Work\Demo.kp" gives "C:\Work". CloseProject rebuilds the
-                    // full path by putting the backslash back between location and name.
-                    this.currentProject.Location = saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.LastIndexOf("\\"));
+                    // full path by putting a backslash back between location and name.
+                    this.currentProject.Location = saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.LastIndexOfAny(new[] { '\\', '/' }));
                     this.currentProject.IsModified = false;
                     this._projectManager.SaveAs(saveFileDialog.FileName, this.currentProject);
                 }

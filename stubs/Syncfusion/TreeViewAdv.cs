@@ -18,6 +18,20 @@ namespace Syncfusion.Windows.Forms.Tools
 
         public new TreeNodeAdv Parent => (TreeNodeAdv)base.Parent;
 
+        /// <summary>
+        /// Expands the node. BeforeExpand is raised even while the node has no children, so that
+        /// its handler can fill them in.
+        /// </summary>
+        public new void Expand()
+        {
+            if (Nodes.Count == 0 && TreeView is TreeViewAdv tree)
+            {
+                if (tree.RaiseBeforeExpand(this)) return;
+                if (Nodes.Count > 0) tree.FilledNode = this;
+            }
+            base.Expand();
+        }
+
         /// <summary>Collapses this node and every node below it.</summary>
         public void CollapseAll()
         {
@@ -52,7 +66,7 @@ namespace Syncfusion.Windows.Forms.Tools
     {
         public new event EventHandler AfterSelect;
 
-        /// <summary>Raised before a node that has children expands; Cancel keeps it collapsed.</summary>
+        /// <summary>Raised before a node expands; Cancel keeps it collapsed.</summary>
         public new event TreeViewAdvCancelableNodeEventHandler BeforeExpand;
 
         public new TreeNodeAdv SelectedNode
@@ -86,15 +100,26 @@ namespace Syncfusion.Windows.Forms.Tools
             AfterSelect?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>A node whose BeforeExpand has already run for the expansion under way.</summary>
+        internal TreeNodeAdv FilledNode { get; set; }
+
         protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
         {
             base.OnBeforeExpand(e);
-            if (e.Node.Nodes.Count > 0 && BeforeExpand != null)
+            if (e.Node == FilledNode)
             {
-                TreeViewAdvCancelableNodeEventArgs args = new TreeViewAdvCancelableNodeEventArgs((TreeNodeAdv)e.Node);
-                BeforeExpand(this, args);
-                e.Cancel = args.Cancel;
+                FilledNode = null;
+                return;
             }
+            e.Cancel = RaiseBeforeExpand((TreeNodeAdv)e.Node);
+        }
+
+        /// <summary>Raises BeforeExpand for the node; true when a handler cancelled.</summary>
+        internal bool RaiseBeforeExpand(TreeNodeAdv node)
+        {
+            TreeViewAdvCancelableNodeEventArgs args = new TreeViewAdvCancelableNodeEventArgs(node);
+            BeforeExpand?.Invoke(this, args);
+            return args.Cancel;
         }
 
         public void BeginInit()

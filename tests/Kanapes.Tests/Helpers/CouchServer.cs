@@ -39,8 +39,12 @@ namespace Kanapes.Tests.Helpers
             _process = Process.Start(new ProcessStartInfo("node", "--unhandled-rejections=warn \"" + server + "\" --in-memory --port " + Port + " --no-stdout-logs")
             {
                 WorkingDirectory = work,
-                UseShellExecute = false
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             });
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
 
             for (int attempt = 0; ; attempt++)
             {

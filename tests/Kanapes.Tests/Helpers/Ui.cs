@@ -21,7 +21,19 @@ namespace Kanapes.Tests.Helpers
     {
         public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
 
-        private readonly Queue<Func<Form, bool>> _answers = new Queue<Func<Form, bool>>();
+        /// <summary>
+        /// Where the program looks for TextEditorConfig.xml: beside the executable, which under the
+        /// test runner is the test host's folder.
+        /// </summary>
+        public static readonly string EditorConfig = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "TextEditorConfig.xml");
+
+        static Ui()
+        {
+            File.Copy(Path.Combine(Folder, "TextEditorConfig.xml"), EditorConfig, true);
+        }
+
+        private readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> _answers = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+        private readonly HashSet<Form> _answered = new HashSet<Form>();
         private readonly Timer _timer = new Timer { Interval = 20 };
         private readonly CouchServer _server;
 
@@ -66,36 +78,32 @@ namespace Kanapes.Tests.Helpers
 
         public void Answer<T>(Action<T> act) where T : Form
         {
-            _answers.Enqueue(form =>
-            {
-                if (!(form is T typed)) return false;
-                act(typed);
-                return true;
-            });
+            Answer(form => form is T, form => act((T)form));
+        }
+
+        private void Answer(Func<Form, bool> matches, Action<Form> act)
+        {
+            _answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(matches, act));
         }
 
         /// <summary>Answers the next message box; its text is added to Messages.</summary>
         public void AnswerMessage(DialogResult result)
         {
-            _answers.Enqueue(form =>
+            Answer(form => form.GetType().Name == "MessageBoxForm", form =>
             {
-                if (form.GetType().Name != "MessageBoxForm") return false;
                 Messages.Add(Get<string>(form, "msgbox_text"));
                 form.DialogResult = result;
-                return true;
             });
         }
 
         /// <summary>Answers the next open or save file dialog with the path.</summary>
         public void AnswerFile(string path)
         {
-            _answers.Enqueue(form =>
+            Answer(form => form.GetType().Name == "DialogForm", form =>
             {
-                if (form.GetType().Name != "DialogForm") return false;
                 FileDialog dialog = Get<FileDialog>(form, "owner");
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
-                return true;
             });
         }
 
@@ -121,11 +129,14 @@ namespace Kanapes.Tests.Helpers
 
         private void AnswerOpenModal()
         {
-            Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible && form.DialogResult == DialogResult.None);
+            Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible && form.DialogResult == DialogResult.None && !_answered.Contains(form));
             if (modal == null) return;
-            if (_answers.Count > 0 && _answers.Peek()(modal))
+            _answered.Add(modal);
+            if (_answers.Count > 0 && _answers.Peek().Key(modal))
             {
-                _answers.Dequeue();
+                // Posted, so that a modal window the answer opens is answered by later ticks.
+                Action<Form> act = _answers.Dequeue().Value;
+                modal.BeginInvoke(new Action(() => act(modal)));
                 return;
             }
             Unexpected.Add(modal.GetType().Name + ": " + (modal.GetType().Name == "MessageBoxForm" ? Get<string>(modal, "msgbox_text") : modal.Text));
