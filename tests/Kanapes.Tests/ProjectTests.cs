@@ -49,7 +49,7 @@ namespace Kanapes.Tests
         [Fact]
         public void J2_AFeedThatCannotBeReadIsLogged()
         {
-            string missing = Path.Combine(Ui.Folder, "Data", "missing.xml");
+            string missing = Path.Combine(Ui.Folder, "missing.xml");
             using (Ui ui = new Ui(_server, options => { options["WelcomeTabShowOnStartup"] = true; options["WelcomeTabRSSFeedAddress"] = missing; }))
             {
                 Assert.Equal("Could not load RSS Feed at: " + missing, ui.Log.Single());

@@ -20,14 +20,22 @@ namespace Kanapes.Tests.Helpers
 
         public int Port { get; }
 
-        public CouchServer()
+        /// <summary>The checkout's stubs folder.</summary>
+        public static readonly string Stubs = FindStubs();
+
+        private static string FindStubs()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(folder, "stubs", "couchdb", "node_modules")))
+            while (!Directory.Exists(Path.Combine(folder, "stubs", "couchdb")))
             {
                 folder = Path.GetDirectoryName(folder.TrimEnd('/'));
             }
-            string server = Path.Combine(folder, "stubs", "couchdb", "node_modules", "pouchdb-server", "bin", "pouchdb-server");
+            return Path.Combine(folder, "stubs");
+        }
+
+        public CouchServer()
+        {
+            string server = Path.Combine(Stubs, "couchdb", "node_modules", "pouchdb-server", "bin", "pouchdb-server");
 
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -50,7 +50,7 @@ namespace Kanapes.Tests.Helpers
                 ["WindowPositionLeft"] = 10, ["WindowPositionTop"] = 10,
                 ["WelcomeTabCloseAfterLoad"] = false, ["WelcomeTabShowOnStartup"] = false,
                 ["WelcomeTabRSSFeedDownloadContent"] = false, ["WelcomeTabRSSFeedDownloadContentMinutes"] = 360,
-                ["WelcomeTabRSSFeedAddress"] = Path.Combine(Folder, "Data", "feed.xml"),
+                ["WelcomeTabRSSFeedAddress"] = Path.Combine(CouchServer.Stubs, "feed", "rss.xml"),
                 ["WelcomeTabRssFontName"] = "Calibri", ["WelcomeTabRssFontSize"] = 12
             };
             options?.Invoke(settings);
