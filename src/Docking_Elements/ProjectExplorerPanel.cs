@@ -172,6 +172,9 @@ namespace Kanapes.Docking_Elements {
                 UpdateServerDialog updateServerForm = new UpdateServerDialog(this._formMain, treeViewAdvProject.SelectedNode.Text);
                 DialogResult updateServerResult = updateServerForm.ShowDialog();
                 if (updateServerResult == DialogResult.OK) {
+                    // The server node is labelled with the old address, so the whole tree is
+                    // rebuilt from the project.
+                    treeViewAdvProject.SelectedNode = null;
                     RefreshProjectTree();
                 }
             }

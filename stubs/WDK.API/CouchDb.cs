@@ -86,7 +86,9 @@ namespace WDK.API
 
         public DocumentInfo copyDocument(string db, string id, string newId)
         {
-            return ToDocumentInfo(Send("COPY", DocumentPath(db, id), null, null, newId));
+            DocumentInfo copy = ToDocumentInfo(Send("COPY", DocumentPath(db, id), null, null, newId));
+            copy.Id = newId;
+            return copy;
         }
 
         public List<DocumentInfo> getAllDocuments(string db)
