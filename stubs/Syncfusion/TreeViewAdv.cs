@@ -24,7 +24,7 @@ namespace Syncfusion.Windows.Forms.Tools
         /// </summary>
         public new void Expand()
         {
-            if (Nodes.Count == 0 && TreeView is TreeViewAdv tree)
+            if (!IsExpanded && Nodes.Count == 0 && TreeView is TreeViewAdv tree)
             {
                 if (tree.RaiseBeforeExpand(this)) return;
                 if (Nodes.Count > 0) tree.FilledNode = this;
