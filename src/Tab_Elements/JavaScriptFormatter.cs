@@ -5,7 +5,7 @@ using System.Text;
 namespace Kanapes.Tab_Elements
 {
     /// <summary>
-    /// Re-indents JavaScript by bracket depth, one line at a time. Strings, regular expressions and
+    /// Re-indents JavaScript by block (brace) depth, one line at a time. Strings, regular expressions and
     /// comments are passed over untouched; a line that starts inside a block comment or a template
     /// string is kept as it is.
     /// </summary>
@@ -49,7 +49,7 @@ namespace Kanapes.Tab_Elements
                 }
 
                 int closers = 0;
-                while (closers < line.Length && "}])".IndexOf(line[closers]) >= 0) closers++;
+                while (closers < line.Length && line[closers] == '}') closers++;
 
                 StringBuilder indented = new StringBuilder();
                 for (int level = 0; level < Math.Max(0, _indentLevel + _depth - closers); level++) indented.Append(_indent);
@@ -63,7 +63,7 @@ namespace Kanapes.Tab_Elements
             return string.Join(Environment.NewLine, output);
         }
 
-        /// <summary>Updates the bracket depth from one line, passing over strings, comments and regular expressions.</summary>
+        /// <summary>Updates the block depth from one line, passing over strings, comments and regular expressions.</summary>
         private void Scan(string line)
         {
             char previous = '\0';
@@ -105,8 +105,8 @@ namespace Kanapes.Tab_Elements
                     continue;
                 }
 
-                if ("{[(".IndexOf(c) >= 0) _depth++;
-                else if ("}])".IndexOf(c) >= 0) _depth = Math.Max(0, _depth - 1);
+                if (c == '{') _depth++;
+                else if (c == '}') _depth = Math.Max(0, _depth - 1);
                 if (!char.IsWhiteSpace(c)) previous = c;
             }
         }
