@@ -54,13 +54,8 @@ namespace Syncfusion.Windows.Forms.Tools
     }
 
     /// <summary>The drop-down opened by the ribbon's menu button; a click on an item raises ItemClicked.</summary>
-    public class OfficeMenu : ToolStripDropDown
+    public class OfficeMenu : ToolStripDropDownMenu
     {
-        public OfficeMenu()
-        {
-            LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
-        }
-
         public ToolStrip MainPanel => this;
     }
 
