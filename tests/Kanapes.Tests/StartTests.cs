@@ -37,6 +37,15 @@ namespace Kanapes.Tests
                 Assert.Equal(new[] { "New Project", "Open Project", "Close Project", "Save Project", "Save Project As...", "Options", "Exit" },
                     ribbon.OfficeMenu.MainPanel.Items.OfType<ToolStripButton>().Select(item => item.Text));
 
+                bool optionsOpened = false;
+                ui.Answer<OptionsDialog>(dialog =>
+                {
+                    optionsOpened = true;
+                    dialog.Close();
+                });
+                Ui.Call(ribbon.OfficeMenu, "OnItemClicked", new ToolStripItemClickedEventArgs(Ui.Get<ToolStripButton>(ui.Main, "toolStripButtonOptions")));
+                Assert.True(optionsOpened);
+
                 ui.Main.Size = new System.Drawing.Size(800, 600);
                 ui.Main.Close();
 
