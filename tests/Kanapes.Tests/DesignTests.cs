@@ -22,15 +22,10 @@ namespace Kanapes.Tests
             _server = server;
         }
 
-        private static string NewName(string job)
-        {
-            return job + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         [Fact]
         public void J13_DesignDocumentIsAddedOpenedAndListed()
         {
-            string database = NewName("j13");
+            string database = Ui.NewName("j13");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
@@ -50,7 +45,7 @@ namespace Kanapes.Tests
         [Fact]
         public void J13_AnEmptyOrExistingDesignDocumentNameWarns()
         {
-            string database = NewName("j13");
+            string database = Ui.NewName("j13");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
@@ -78,8 +73,8 @@ namespace Kanapes.Tests
         [Fact]
         public void J14_DesignDocumentIsSavedLocallyCopiedViewedAndDeleted()
         {
-            string database = NewName("j14");
-            string target = NewName("j14-target");
+            string database = Ui.NewName("j14");
+            string target = Ui.NewName("j14-target");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
@@ -88,7 +83,7 @@ namespace Kanapes.Tests
                 ui.Server.CreateDocument(database, "{\"_id\":\"_design/app\",\"shows\":{\"hello\":\"function(doc, req) { return 'hi'; }\"}}");
                 ui.Main.RefreshProjectExplorer();
 
-                string file = Path.Combine(Path.GetTempPath(), NewName("app") + ".json");
+                string file = Path.Combine(Path.GetTempPath(), Ui.NewName("app") + ".json");
                 ui.Select("127.0.0.1", database, "app");
                 ui.AnswerFile(file);
                 Ui.Click(ui.Explorer, "toolStripButtonSaveLocally_Click");
@@ -135,9 +130,9 @@ namespace Kanapes.Tests
         [Fact]
         public void J15_AttachmentsAreAddedSavedLocallyAndDeleted()
         {
-            string database = NewName("j15");
+            string database = Ui.NewName("j15");
             byte[] bytes = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
-            string source = Path.Combine(Path.GetTempPath(), NewName("logo") + ".png");
+            string source = Path.Combine(Path.GetTempPath(), Ui.NewName("logo") + ".png");
             File.WriteAllBytes(source, bytes);
             using (Ui ui = new Ui(_server))
             {
@@ -160,7 +155,7 @@ namespace Kanapes.Tests
                 Assert.Equal(new[] { name, "image/png", "300" }, listed);
                 Assert.Equal(new[] { name }, ui.Children("127.0.0.1", database, "app", "attachments"));
 
-                string saved = Path.Combine(Path.GetTempPath(), NewName("saved"));
+                string saved = Path.Combine(Path.GetTempPath(), Ui.NewName("saved"));
                 ui.Select("127.0.0.1", database, "app", "attachments", name);
                 ui.AnswerFile(saved);
                 ui.AnswerMessage(DialogResult.OK);
@@ -186,8 +181,8 @@ namespace Kanapes.Tests
         [Fact]
         public void J15_DocumentTabManagesAttachmentsAndReloads()
         {
-            string database = NewName("j15");
-            string source = Path.Combine(Path.GetTempPath(), NewName("notes") + ".txt");
+            string database = Ui.NewName("j15");
+            string source = Path.Combine(Path.GetTempPath(), Ui.NewName("notes") + ".txt");
             File.WriteAllText(source, "notes");
             using (Ui ui = new Ui(_server))
             {

@@ -25,15 +25,10 @@ namespace Kanapes.Tests
             _server = server;
         }
 
-        private static string NewName(string job)
-        {
-            return job + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         /// <summary>A project whose server holds a database with the design document _design/app and two documents.</summary>
         private static string Setup(Ui ui, string job)
         {
-            string database = NewName(job);
+            string database = Ui.NewName(job);
             ui.NewProjectWithServer();
             ui.Server.CreateDatabase(database);
             ui.Server.CreateDocument(database, "{\"_id\":\"_design/app\"}");
@@ -211,7 +206,7 @@ namespace Kanapes.Tests
                 Assert.Contains("Bob,again", Editor(result).Text);
                 Assert.Equal(2, Pages(result).Length);
 
-                string file = Path.Combine(Path.GetTempPath(), NewName("list") + ".csv");
+                string file = Path.Combine(Path.GetTempPath(), Ui.NewName("list") + ".csv");
                 ui.AnswerFile(file);
                 Ui.Get<ToolStripButton>(result, "toolStripButtonSaveLocally").PerformClick();
                 Assert.Equal(Editor(result).Text, File.ReadAllText(file));
@@ -250,7 +245,7 @@ namespace Kanapes.Tests
                 Ui.Get<ToolStripButton>(result, "toolStripButtonExecute").PerformClick();
                 Assert.Equal(3, (int)JObject.Parse(Editor(result).Text)["rows"][0]["value"]);
 
-                string file = Path.Combine(Path.GetTempPath(), NewName("view") + ".json");
+                string file = Path.Combine(Path.GetTempPath(), Ui.NewName("view") + ".json");
                 ui.AnswerFile(file);
                 Ui.Get<ToolStripButton>(result, "toolStripButtonSaveLocally").PerformClick();
                 Assert.Equal(3, (int)JObject.Parse(File.ReadAllText(file))["rows"][0]["value"]);

@@ -87,7 +87,7 @@ namespace Kanapes.Tests
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
-                string folder = Path.Combine(Path.GetTempPath(), "kanapes-saveas-" + Guid.NewGuid().ToString("N"));
+                string folder = Path.Combine(Path.GetTempPath(), Ui.NewName("kanapes-saveas"));
                 Directory.CreateDirectory(folder);
                 string file = folder + "/Renamed.kanapes";
 

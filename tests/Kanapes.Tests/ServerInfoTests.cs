@@ -27,7 +27,7 @@ namespace Kanapes.Tests
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
-                string database = "errors-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                string database = Ui.NewName("errors");
                 ServerInfo server = ui.Server;
                 server.CreateDatabase(database);
                 server.CreateDocument(database, "{\"_id\":\"_design/app\"}");
@@ -63,7 +63,7 @@ namespace Kanapes.Tests
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
-                string database = "paging-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                string database = Ui.NewName("paging");
                 ui.Server.CreateDatabase(database);
                 foreach (string id in new[] { "a", "b", "c", "d" })
                 {

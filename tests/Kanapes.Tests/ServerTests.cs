@@ -21,11 +21,6 @@ namespace Kanapes.Tests
             _server = server;
         }
 
-        private static string NewName(string job)
-        {
-            return job + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         [Fact]
         public void J8_ServersAreAddedEditedAndRemoved()
         {
@@ -78,7 +73,7 @@ namespace Kanapes.Tests
         [Fact]
         public void J9_DatabasesAreCreatedOnceAndDeleted()
         {
-            string database = NewName("j9");
+            string database = Ui.NewName("j9");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
@@ -110,7 +105,7 @@ namespace Kanapes.Tests
         [Fact]
         public void J10_DocumentsArePagedAndOpenedById()
         {
-            string database = NewName("j10");
+            string database = Ui.NewName("j10");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
@@ -150,7 +145,7 @@ namespace Kanapes.Tests
         [Fact]
         public void J11_DocumentsAreAddedWithAServerIdOrTheirOwnAndAnExistingIdWarns()
         {
-            string database = NewName("j11");
+            string database = Ui.NewName("j11");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
@@ -186,7 +181,7 @@ namespace Kanapes.Tests
         [Fact]
         public void J12_DocumentTabSavesSavesLocallyCopiesAndDeletes()
         {
-            string database = NewName("j12");
+            string database = Ui.NewName("j12");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();
@@ -203,7 +198,7 @@ namespace Kanapes.Tests
                 Assert.Equal(2, (int)JObject.Parse(ui.Server.GetDocumentAsJson(database, "doc"))["n"]);
                 Assert.Equal("The Document was updated successfully!", ui.Messages.Last());
 
-                string file = Path.Combine(Path.GetTempPath(), NewName("doc") + ".json");
+                string file = Path.Combine(Path.GetTempPath(), Ui.NewName("doc") + ".json");
                 ui.AnswerFile(file);
                 Ui.Get<ToolStripButton>(tab, "toolStripButtonSaveLocally").PerformClick();
                 Assert.Equal(new JsonFormatter(ui.Server.GetDocumentAsJson(database, "doc")).Format(), File.ReadAllText(file));
@@ -229,7 +224,7 @@ namespace Kanapes.Tests
         [Fact]
         public void J12_CopyToAnExistingIdWarnsAndCopiesNothing()
         {
-            string database = NewName("j12");
+            string database = Ui.NewName("j12");
             using (Ui ui = new Ui(_server))
             {
                 ui.NewProjectWithServer();

@@ -147,10 +147,16 @@ namespace Kanapes.Tests.Helpers
 
         #region Project and tree
 
+        /// <summary>A name no other test uses, for databases and files.</summary>
+        public static string NewName(string prefix)
+        {
+            return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
         /// <summary>A new project in a fresh folder, with the CouchDB stand-in added as its server.</summary>
         public string NewProjectWithServer()
         {
-            string location = Path.Combine(Path.GetTempPath(), "kanapes-" + Guid.NewGuid().ToString("N"));
+            string location = Path.Combine(Path.GetTempPath(), NewName("kanapes"));
             Directory.CreateDirectory(location);
             AnswerNewProject("Test", location);
             Main.CreateNewProject();
