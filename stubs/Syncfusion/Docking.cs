@@ -102,6 +102,7 @@ namespace Syncfusion.Windows.Forms.Tools
     {
         private readonly ToolStrip _tabBar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
         private readonly ToolStripButton _closeButton = new ToolStripButton("Close Tab") { Alignment = ToolStripItemAlignment.Right };
+        private readonly HashSet<Form> _tracked = new HashSet<Form>();
         private Form _attachedTo;
 
         public TabbedMDIManager(IContainer container)
@@ -149,6 +150,15 @@ namespace Syncfusion.Windows.Forms.Tools
             }
             foreach (Form child in _attachedTo.MdiChildren.Where(form => !form.IsDisposed && form.Visible))
             {
+                if (_tracked.Add(child))
+                {
+                    // The bar is rebuilt once the closed child has left the MDI children.
+                    child.FormClosed += (sender, e) =>
+                    {
+                        _tracked.Remove(child);
+                        _attachedTo.BeginInvoke(new Action(UpdateTabs));
+                    };
+                }
                 ToolStripButton tab = new ToolStripButton(child.Text) { Checked = child == _attachedTo.ActiveMdiChild };
                 tab.Click += (sender, e) => child.Activate();
                 tab.MouseUp += (sender, e) =>
