@@ -1,7 +1,10 @@
 // Stand-in for the commercial UI toolkit's ribbon (namespace Syncfusion.Windows.Forms.Tools), built
-// on System.Windows.Forms: a menu button that opens the Office menu and one tab page per ribbon tab.
+// on System.Windows.Forms: a menu button that opens the Office menu and one tab page per ribbon tab;
+// the tool strips of the active MDI child are merged in as one more tab page.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -105,6 +108,51 @@ namespace Syncfusion.Windows.Forms.Tools
 
         public bool QuickPanelVisible { get; set; }
 
+        private readonly Dictionary<Form, TabPage> _mergedPages = new Dictionary<Form, TabPage>();
+        private TabPage _mergedPage;
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent is Form form)
+            {
+                form.MdiChildActivate += (sender, args) => Merge(form.ActiveMdiChild);
+            }
+        }
+
+        /// <summary>Shows the merge container of the active MDI child as a ribbon tab, in place of the previous child's.</summary>
+        private void Merge(Form child)
+        {
+            if (_mergedPage != null)
+            {
+                _tabs.TabPages.Remove(_mergedPage);
+                _mergedPage = null;
+            }
+            if (child == null) return;
+
+            if (!_mergedPages.TryGetValue(child, out TabPage page))
+            {
+                RibbonPanelMergeContainer container = child.Controls.OfType<RibbonPanelMergeContainer>().FirstOrDefault();
+                if (container == null) return;
+                page = new TabPage(container.Text);
+                container.Dock = DockStyle.Fill;
+                page.Controls.Add(container);
+                _mergedPages[child] = page;
+                child.FormClosed += (sender, args) =>
+                {
+                    _mergedPages.Remove(child);
+                    if (_mergedPage == page)
+                    {
+                        _tabs.TabPages.Remove(page);
+                        _mergedPage = null;
+                    }
+                };
+            }
+            _tabs.TabPages.Add(page);
+            _tabs.SelectedTab = page;
+            _mergedPage = page;
+        }
+
         internal void AddTab(ToolStripTabItem item)
         {
             TabPage page = new TabPage(item.Text);
@@ -130,7 +178,7 @@ namespace Syncfusion.Windows.Forms.Tools
         }
     }
 
-    /// <summary>The tool strips of a tab, shown inside the tab instead of merged into the ribbon.</summary>
+    /// <summary>The tool strips of an MDI child, merged into the main form's ribbon while the child is active.</summary>
     public class RibbonPanelMergeContainer : FlowLayoutPanel
     {
         public ToolStripEx.ColorScheme OfficeColorScheme { get; set; }
