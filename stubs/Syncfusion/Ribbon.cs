@@ -86,6 +86,8 @@ namespace Syncfusion.Windows.Forms.Tools
     {
         private readonly Button _menuButton = new Button { Text = "Menu", Dock = DockStyle.Left, Width = 60 };
         private readonly TabControl _tabs = new TabControl { Dock = DockStyle.Fill };
+        private readonly Dictionary<Form, TabPage> _mergedPages = new Dictionary<Form, TabPage>();
+        private TabPage _mergedPage;
 
         public RibbonControlAdv()
         {
@@ -107,9 +109,6 @@ namespace Syncfusion.Windows.Forms.Tools
         public ToolStripEx.ColorScheme OfficeColorScheme { get; set; }
 
         public bool QuickPanelVisible { get; set; }
-
-        private readonly Dictionary<Form, TabPage> _mergedPages = new Dictionary<Form, TabPage>();
-        private TabPage _mergedPage;
 
         protected override void OnParentChanged(EventArgs e)
         {
