@@ -71,6 +71,7 @@ namespace Kanapes.Tab_Elements
         {
             // The editor is set to ASCII, which matches the ASCII conversion applied in Save.
             editControlCode.SetEncoding(Encoding.ASCII);
+            bool wasModified = _isModified;
             string currentText = string.Empty;
             if (!string.IsNullOrWhiteSpace(editControlCode.Text))
             {
@@ -86,9 +87,8 @@ namespace Kanapes.Tab_Elements
             if (!string.IsNullOrWhiteSpace(currentText))
             {
                 editControlCode.Text = currentText;
-                // Restoring the text fires TextChanging, so reset the flag. After this method
-                // runs, the tab is always marked unmodified whenever it had text.
-                _isModified = false;
+                // Restoring the text fires TextChanging, so the flag is put back as it was.
+                _isModified = wasModified;
             }
         }
 

@@ -57,6 +57,7 @@ namespace Kanapes.Tab_Elements
             // restored afterwards, and restoring it does not count as an edit.
             editControlCode.SetEncoding(System.Text.Encoding.ASCII);
 
+            bool wasModified = this._isModified;
             string text = string.Empty;
 
             if (!string.IsNullOrWhiteSpace(editControlCode.Text)) {
@@ -70,8 +71,8 @@ namespace Kanapes.Tab_Elements
             if (!string.IsNullOrWhiteSpace(text)) {
                 editControlCode.Text = text;
                 // Restoring the saved text raises TextChanging after the first load, so the flag
-                // is cleared again here.
-                this._isModified = false;
+                // is put back as it was here.
+                this._isModified = wasModified;
             }
         }
 

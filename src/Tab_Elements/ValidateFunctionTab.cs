@@ -52,6 +52,7 @@ namespace Kanapes.Tab_Elements
         public void UpdateEditorConfiguration()
         {
             editControlCode.SetEncoding(System.Text.Encoding.ASCII);
+            bool wasModified = _IsModified;
             string storage = string.Empty;
             if (!string.IsNullOrWhiteSpace(editControlCode.Text))
             {
@@ -63,7 +64,7 @@ namespace Kanapes.Tab_Elements
             if (!string.IsNullOrWhiteSpace(storage))
             {
                 editControlCode.Text = storage;
-                _IsModified = false;
+                _IsModified = wasModified;
             }
         }
 

@@ -102,6 +102,7 @@ namespace Kanapes.Tab_Elements
             editControlMap.SetEncoding(Encoding.ASCII);
             editControlReduce.SetEncoding(Encoding.ASCII);
 
+            var wasModified = _isModified;
             var mapFunction = String.Empty;
             var reduceFunction = String.Empty;
 
@@ -128,14 +129,14 @@ namespace Kanapes.Tab_Elements
             {
                 editControlMap.Text = mapFunction;
                 // Restoring the text raises TextChanging, which sets _isModified. The flag is
-                // cleared again so that reapplying the configuration does not count as a user
-                // edit.
-                _isModified = false;
+                // put back as it was so that reapplying the configuration does not count as a
+                // user edit, nor drop one.
+                _isModified = wasModified;
             }
             if (!String.IsNullOrWhiteSpace(reduceFunction))
             {
                 editControlReduce.Text = reduceFunction;
-                _isModified = false;
+                _isModified = wasModified;
             }
         }
 

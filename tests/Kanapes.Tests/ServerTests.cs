@@ -193,9 +193,11 @@ namespace Kanapes.Tests
                 Assert.Contains(Environment.NewLine + "    \"n\": 1.5," + Environment.NewLine, editor.Text);
 
                 editor.Text = editor.Text.Replace("1.5", "2");
+                ui.AnswerMessage(DialogResult.No);
+                Ui.Get<ToolStripButton>(tab, "toolStripButtonDelete").PerformClick();
                 ui.AnswerMessage(DialogResult.OK);
                 Ui.Call(tab, "editControlCode_KeyDown", editor, new KeyEventArgs(Keys.Control | Keys.S));
-                Assert.Equal(2, (int)JObject.Parse(ui.Server.GetDocumentAsJson(database, "doc"))["n"]);
+                Assert.Equal(2, (double)JObject.Parse(ui.Server.GetDocumentAsJson(database, "doc"))["n"]);
                 Assert.Equal("The Document was updated successfully!", ui.Messages.Last());
 
                 string file = Path.Combine(Path.GetTempPath(), Ui.NewName("doc") + ".json");
