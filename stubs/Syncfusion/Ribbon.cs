@@ -144,6 +144,8 @@ namespace Syncfusion.Windows.Forms.Tools
                     {
                         _tabs.TabPages.Remove(page);
                         _mergedPage = null;
+                        // Mono raises no MdiChildActivate for the child now in front, so it is merged here.
+                        Merge(child.MdiParent?.ActiveMdiChild);
                     }
                 };
             }

@@ -35,6 +35,15 @@ namespace Syncfusion.Windows.Forms.Tools
         /// <summary>Collapses this node and every node below it.</summary>
         public void CollapseAll()
         {
+            if (IsExpanded && Nodes.Count == 0)
+            {
+                // Mono leaves a node expanded while it has no children; one for the moment lets
+                // the collapse take, so that the next Expand loads the node again.
+                Nodes.Add(new TreeNodeAdv());
+                Collapse(false);
+                Nodes.Clear();
+                return;
+            }
             Collapse(false);
         }
 

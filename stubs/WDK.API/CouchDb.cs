@@ -375,7 +375,7 @@ namespace WDK.API
         }
 
         /// <summary>
-        /// Sends one request. 401 and 403 throw InvalidServerResponseException, 404 is returned as it
+        /// Sends one request. 401 throws InvalidServerResponseException, 404 is returned as it
         /// is when allowNotFound is set, and any other failure throws with the server's reason.
         /// </summary>
         private ServerResponse Send(string method, string path, byte[] body = null, string contentType = null, string destination = null, bool allowNotFound = false)
@@ -412,7 +412,7 @@ namespace WDK.API
 
             ServerResponse answer = Read(response);
             int status = answer.StatusCode;
-            if (status == 401 || status == 403)
+            if (status == 401)
             {
                 throw new InvalidServerResponseException(Reason(answer));
             }

@@ -32,7 +32,7 @@ namespace Kanapes.Tests
                 ui.Server.CreateDatabase(database);
                 ui.Main.RefreshProjectExplorer();
 
-                ui.Select("127.0.0.1", database);
+                Assert.Empty(ui.Children("127.0.0.1", database));
                 ui.AnswerText<AddDesignDocumentDialog>("textBoxName", "app", "buttonCreate");
                 Ui.Click(ui.Explorer, "toolStripButtonAddDesignDocument_Click");
 

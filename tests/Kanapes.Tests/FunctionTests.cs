@@ -275,8 +275,7 @@ namespace Kanapes.Tests
 
                 DocumentInfo refused = ui.Server.CreateDocument(database, "{\"bad\":true}");
                 Assert.Null(refused);
-                Assert.Contains("Invalid Server Response! Please check your Username and Password!", ui.Log);
-                Assert.Contains("bad documents are refused", File.ReadAllText(ErrorLog.FilePath));
+                Assert.Contains("An Error Occured: bad documents are refused", ui.Log);
                 Assert.NotNull(ui.Server.CreateDocument(database, "{\"good\":true}"));
 
                 ui.Select("127.0.0.1", database, "app", "validate");
