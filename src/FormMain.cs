@@ -210,10 +210,10 @@ using Kanapes.Docking_Elements;
                     // Save project
                     this._projectManager.Save(this.currentProject);
                 }
-
-                // Clear the project tree.
-                this._panelProjectExplorer.ClearProjectTree();
             }
+
+            // Clear the project tree.
+            this._panelProjectExplorer.ClearProjectTree();
 
             // Start from an empty project
             currentProject = new Project();
@@ -267,10 +267,10 @@ using Kanapes.Docking_Elements;
                     // Save project
                     this._projectManager.Save(this.currentProject);
                 }
-
-                // Clear the project tree
-                this._panelProjectExplorer.ClearProjectTree();
             }
+
+            // Clear the project tree
+            this._panelProjectExplorer.ClearProjectTree();
 
             // Start from an empty project
             currentProject = new Project();
@@ -419,6 +419,15 @@ using Kanapes.Docking_Elements;
         }  
 
         /// <summary>
+        /// Deletes a database as the Project Explorer does
+        /// </summary>
+        public void DeleteProjectExplorerDatabase(string server, string database)
+        {
+            this._panelProjectExplorer.SelectProjectTreeNode(server, database);
+            this._panelProjectExplorer.toolStripButtonDeleteDatabase_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Handles showing Form
         /// </summary>
         /// <param name="newTab"></param>
@@ -439,10 +448,9 @@ using Kanapes.Docking_Elements;
         /// <param name="name"></param>
         public void CloseTab(string name)
         {
-            // The count is read again on every pass, and every tab whose text matches is closed.
-            // Items are accessed by index while tabs close, which depends on how MdiChildren
-            // reports its contents during the loop.
-            for (int i = 0; i < tabsManager.MdiChildren.Count(); i++)
+            // Every tab whose text matches is closed. The tabs are walked from the last, so a
+            // closed tab leaving MdiChildren does not skip the next one.
+            for (int i = tabsManager.MdiChildren.Count() - 1; i >= 0; i--)
             {
                 if (tabsManager.MdiChildren[i].Text == name)
                 {

@@ -183,7 +183,7 @@ namespace Kanapes.Docking_Elements {
         /// <summary>
         /// The selected node is expected to be a database node, so its parent is the server node.
         /// </summary>
-        private void toolStripButtonDeleteDatabase_Click(object sender, EventArgs e) {
+        internal void toolStripButtonDeleteDatabase_Click(object sender, EventArgs e) {
             if (!_formMain.currentProject.IsEmpty) {
                 DialogResult confirmationResult = _formMain.globalFunctions.ShowConfirmationYN("Are you sure you want to delete the database: " + treeViewAdvProject.SelectedNode.Text + "?");
                 if (confirmationResult == DialogResult.Yes) {
@@ -724,7 +724,9 @@ namespace Kanapes.Docking_Elements {
                         ServerInfo connectionInfo = _formMain.currentProject.Servers.Find(item => item.Address == treeViewAdvProject.SelectedNode.Parent.Parent.Text);
                         // From a design document node, the "rewrites" folder is searched by its
                         // label. Its rule count gives the append index, and index 0 is used when
-                        // no folder exists.
+                        // no folder exists. The node is expanded first, so that a node never
+                        // expanded has its folders loaded.
+                        treeViewAdvProject.SelectedNode.Expand();
                         for (int i = treeViewAdvProject.SelectedNode.Nodes.Count-1; i>=0; i--) {
                             if (treeViewAdvProject.SelectedNode.Nodes[i].Text == "rewrites") {
                                 // GetNodeCount(true) counts every node below the folder. Rule

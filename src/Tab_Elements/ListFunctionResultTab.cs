@@ -334,9 +334,11 @@ namespace Kanapes.Tab_Elements
             editControlCode.Text = string.Empty;
 
             // Page 0 is the raw view, and any grid or tree page was appended last. Only one extra
-            // page is ever added, so removing the last page resets the tab.
+            // page is ever added, so removing the last page resets the tab. Page 0 is brought to
+            // the front first, as Mono cannot remove the page that holds the focus.
             if (tabControl.TabPages.Count > 1)
             {
+                tabControl.SelectedIndex = 0;
                 tabControl.TabPages.RemoveAt(tabControl.TabPages.Count - 1);
             }
 

@@ -212,6 +212,7 @@ namespace Kanapes.Tab_Elements
             this.toolStripButtonDeleteDatabase.Text = "Delete";
             this.toolStripButtonDeleteDatabase.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.toolStripButtonDeleteDatabase.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButtonDeleteDatabase.Click += new System.EventHandler(this.toolStripButtonDeleteDatabase_Click);
             // 
             // toolStripSeparator1
             // 

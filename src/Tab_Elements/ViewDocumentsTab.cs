@@ -171,6 +171,11 @@ namespace Kanapes.Tab_Elements
             }
         }
 
+        private void toolStripButtonDeleteDatabase_Click(object sender, EventArgs e)
+        {
+            _formMain.DeleteProjectExplorerDatabase(_server, _database);
+        }
+
         private void toolStripButtonRefresh_Click(object sender, EventArgs e)
         {
             // Same anchoring as a page size change: the current page is reloaded from its first
@@ -192,7 +197,7 @@ namespace Kanapes.Tab_Elements
         {
             AddDocumentDialog adDialog = new AddDocumentDialog(_formMain, _server, _database);
             DialogResult result = adDialog.ShowDialog();
-            if (DialogResult.OK == result)
+            if (DialogResult.OK == result && adDialog.newDocument != null)
             {
                 DocumentTab dt = new DocumentTab(_formMain, this._server, this._database, adDialog.newDocument.Id);
                 _formMain.ShowTab(dt);

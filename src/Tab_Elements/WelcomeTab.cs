@@ -110,7 +110,7 @@ namespace Kanapes.Tab_Elements
                     foreach (SyndicationItem item in feed.Items)
                     {
                         // Write the HTML output
-                        HTML += @"<h1><a target=""_blank"" href=""" + System.Net.WebUtility.HtmlEncode(item.Links[0].Uri.ToString()) + @""">" + System.Net.WebUtility.HtmlEncode(item.Title.Text) + "<a/></h1>";
+                        HTML += @"<h1><a target=""_blank"" href=""" + System.Net.WebUtility.HtmlEncode(item.Links[0].Uri.ToString()) + @""">" + System.Net.WebUtility.HtmlEncode(item.Title.Text) + "</a></h1>";
                         HTML += "<h3>" + item.PublishDate + "</h3>";
                         HTML += item.Summary.Text;
                         HTML += @"<hr/>";

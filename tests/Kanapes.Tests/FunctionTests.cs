@@ -194,6 +194,9 @@ namespace Kanapes.Tests
                 Ui.Get<ToolStripButton>(tab, "toolStripButtonExecute").PerformClick();
                 ListFunctionResultTab result = ui.Tab<ListFunctionResultTab>();
                 Assert.Contains("Ann,first", Editor(result).Text);
+                TabControl pages = Ui.Get<TabControl>(result, "tabControl");
+                pages.SelectedIndex = 1;
+                pages.TabPages[1].Controls[0].Focus();
 
                 ui.Answer<ListFunctionParametersDialog>(dialog =>
                 {
@@ -279,10 +282,11 @@ namespace Kanapes.Tests
                 Assert.NotNull(ui.Server.CreateDocument(database, "{\"good\":true}"));
 
                 ui.Select("127.0.0.1", database, "app", "validate");
+                Ui.Click(ui.Explorer, "toolStripButtonEditValidateFunction_Click");
                 ui.AnswerMessage(DialogResult.Yes);
                 Ui.Click(ui.Explorer, "toolStripButtonDeleteValidateFunction_Click");
                 Assert.False(ui.Server.ExistsValidateFunction(database, "_design/app"));
-                Assert.True(tab.IsDisposed);
+                Assert.Empty(ui.Main.MdiChildren.OfType<ValidateFunctionTab>());
                 Assert.NotNull(ui.Server.CreateDocument(database, "{\"bad\":true}"));
             }
         }
@@ -314,6 +318,14 @@ namespace Kanapes.Tests
                 rules = (JArray)JObject.Parse(ui.Server.GetDocumentAsJson(database, "_design/app"))["rewrites"];
                 Assert.Equal("second.html", (string)rules.Single()["to"]);
                 Assert.Equal(new[] { "Rule 1" }, ui.Children("127.0.0.1", database, "app", "rewrites"));
+
+                ui.Select("127.0.0.1", database);
+                ui.Main.RefreshProjectExplorer();
+                ui.Select("127.0.0.1", database, "app");
+                Ui.Click(ui.Explorer, "toolStripButtonAddRewriteFunction_Click");
+                Assert.Equal("_rewrites/Rule 2", ui.Tab<RewriteFunctionTab>().Text);
+                rules = (JArray)JObject.Parse(ui.Server.GetDocumentAsJson(database, "_design/app"))["rewrites"];
+                Assert.Equal(new[] { "second.html", "index.html" }, rules.Select(rule => (string)rule["to"]));
             }
         }
     }

@@ -34,7 +34,7 @@ namespace Kanapes.Tests
             {
                 WelcomeTab welcome = ui.Tab<WelcomeTab>();
                 string html = Html(welcome);
-                Assert.Contains("<a target=\"_blank\" href=\"http://127.0.0.1/release-1.0\">Release 1.0", html);
+                Assert.Contains("<a target=\"_blank\" href=\"http://127.0.0.1/release-1.0\">Release 1.0</a></h1>", html);
                 Assert.Contains("First <b>stable</b> release.", html);
                 Assert.Contains("<h3>" + new DateTimeOffset(2026, 12, 1, 10, 0, 0, TimeSpan.Zero) + "</h3>", html);
                 Assert.Empty(ui.Log);
@@ -78,6 +78,10 @@ namespace Kanapes.Tests
                 Assert.Equal(_server.Port, ui.Main.currentProject.Servers.Single().Port);
                 Assert.Equal(new[] { "127.0.0.1" }, ui.Tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
                 Assert.Equal("Opened Project: " + file, ui.Log.Single());
+
+                ui.Answer<NewProjectDialog>(dialog => dialog.DialogResult = DialogResult.Cancel);
+                ui.Main.CreateNewProject();
+                Assert.Equal(0, ui.Tree.Nodes.Count);
             }
         }
 

@@ -103,7 +103,7 @@ namespace Kanapes.Tests
         }
 
         [Fact]
-        public void J10_DocumentsArePagedAndOpenedById()
+        public void J10_DocumentsTabPagesOpensAddsAndDeletesItsDatabase()
         {
             string database = Ui.NewName("j10");
             using (Ui ui = new Ui(_server))
@@ -139,6 +139,16 @@ namespace Kanapes.Tests
 
                 Ui.Call(Ui.Get<Panel>(tab, "panelDocuments").Controls[3], "linkLabelID_LinkClicked", null, null);
                 Assert.Equal("doc03", ui.Tab<DocumentTab>().Text);
+
+                ui.AnswerText<AddDocumentDialog>("textBoxID", "_private", "buttonCreate");
+                Ui.Get<ToolStripButton>(tab, "toolStripButtonAddDocument").PerformClick();
+                Assert.Equal("doc03", ui.Tab<DocumentTab>().Text);
+
+                ui.AnswerMessage(DialogResult.Yes);
+                Ui.Get<ToolStripButton>(tab, "toolStripButtonDeleteDatabase").PerformClick();
+                Assert.False(ui.Server.DatabaseExists(database));
+                Assert.True(tab.IsDisposed);
+                Assert.DoesNotContain(database, ui.Children("127.0.0.1"));
             }
         }
 
