@@ -318,8 +318,8 @@ using Kanapes.Docking_Elements;
         {
             if ((!this.currentProject.IsEmpty) && this.currentProject.IsModified)
             {
-                // The modified flag is cleared before Save runs. If Save throws, the project is
-                // still marked as unmodified.
+                // The modified flag is cleared before Save runs. If Save throws, Save marks the
+                // project as modified again.
                 this.currentProject.IsModified = false;
                 this._projectManager.Save(this.currentProject);
             }

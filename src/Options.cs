@@ -63,21 +63,25 @@ namespace Kanapes
 
         public void Save()
         {
-            // The writer's second argument is false, so the file is overwritten, not appended. If
-            // serialization throws, Close is skipped and the file handle stays open.
-            StreamWriter writer = new StreamWriter(optionsPath, false);
-            writer.Write(JsonConvert.SerializeObject(this, Newtonsoft.Json.Formatting.Indented));
-            writer.Close();
+            // The writer's second argument is false, so the file is overwritten, not appended.
+            using (StreamWriter writer = new StreamWriter(optionsPath, false))
+            {
+                writer.Write(JsonConvert.SerializeObject(this, Newtonsoft.Json.Formatting.Indented));
+                writer.Close();
+            }
         }
 
         private void Load()
         {
-            StreamReader reader = new StreamReader(optionsPath);
-            // The text is parsed to a JObject and then serialized back out for PopulateObject.
-            // Only keys present in the file are applied, so any missing key keeps its default CLR
-            // value, for example 0 or null.
-            JObject joo = (JObject)JsonConvert.DeserializeObject(reader.ReadToEnd());
-            reader.Close();
+            JObject joo;
+            using (StreamReader reader = new StreamReader(optionsPath))
+            {
+                // The text is parsed to a JObject and then serialized back out for PopulateObject.
+                // Only keys present in the file are applied, so any missing key keeps its default
+                // CLR value, for example 0 or null.
+                joo = (JObject)JsonConvert.DeserializeObject(reader.ReadToEnd());
+                reader.Close();
+            }
 
             JsonConvert.PopulateObject(joo.ToString(), this);
         }

@@ -207,6 +207,7 @@ namespace Kanapes
                 _formMain.appOptions.WelcomeTabRssFontSize = fontDialog.Font.Size;
 
                 fontSample.Font = fontDialog.Font;
+                fontSample.Text = _formMain.appOptions.WelcomeTabRssFontName + ", " + _formMain.appOptions.WelcomeTabRssFontSize;
                 foreach (var form in _formMain.MdiChildren.Where(item => item.Text == "Welcome"))
                 {
                     form.Refresh();

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Kanapes.Project_Manager;
+using Newtonsoft.Json;
 using WDK.API;
 
 namespace Kanapes.Docking_Elements
@@ -42,7 +43,7 @@ namespace Kanapes.Docking_Elements
                 return;
             }
 
-            newDocument = server.CreateDocument(_database, "{ \"_id\":\"_design/" + textBoxName.Text + "\"}");
+            newDocument = server.CreateDocument(_database, "{ \"_id\":" + JsonConvert.ToString("_design/" + textBoxName.Text) + "}");
             if (newDocument == null)
             {
                 return;

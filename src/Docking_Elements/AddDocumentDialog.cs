@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using WDK.API;
 
 namespace Kanapes.Docking_Elements
@@ -42,7 +43,7 @@ namespace Kanapes.Docking_Elements
                     return;
                 }
 
-                documentData = "{ \"_id\":\"" + textBoxID.Text + "\"}";
+                documentData = "{ \"_id\":" + JsonConvert.ToString(textBoxID.Text) + "}";
             }
 
             try

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Kanapes.Project_Manager;
+using Newtonsoft.Json;
 using WDK.API;
 
 namespace Kanapes.Docking_Elements
@@ -103,7 +104,7 @@ namespace Kanapes.Docking_Elements
                     try
                     {
                         //Create new document
-                        newDocument = S.CreateDocument(comboBoxLDDatabase.Text, "{ \"_id\":\"_design/" + textBoxLDID.Text + "\"}");
+                        newDocument = S.CreateDocument(comboBoxLDDatabase.Text, "{ \"_id\":" + JsonConvert.ToString("_design/" + textBoxLDID.Text) + "}");
 
                         //Get document from database
                         string D = S.GetDocumentAsJson(_database, _document);
@@ -140,19 +141,25 @@ namespace Kanapes.Docking_Elements
             }
             else
             {
-                newServer = new ServerInfo(_formMain)
-                {
-                    Address = textBoxRDAddress.Text,
-                    Port = textBoxRDPort.Text != string.Empty ? int.Parse(textBoxRDPort.Text) : 5984,
-                    UserName = textBoxRDUserName.Text != string.Empty ? textBoxRDUserName.Text : null,
-                    Password = textBoxRDPassword.Text != string.Empty ? textBoxRDPassword.Text : null                
-                };
+                // The copy controls stay disabled until this test lists databases.
+                comboBoxRDDatabase.Items.Clear();
+                comboBoxRDDatabase.Enabled = false;
+                textBoxRDID.Enabled = false;
+                buttonRDCopy.Enabled = false;
 
                 List<string> Databases = new List<string>();
                 try
                 {
-                    // Only this call is guarded; a failed connection shows the warning and leaves
-                    // newServer set but the remote copy controls still disabled.
+                    // A port that is not a number fails here like a failed connection: the
+                    // warning is shown and the remote copy controls stay disabled.
+                    newServer = new ServerInfo(_formMain)
+                    {
+                        Address = textBoxRDAddress.Text,
+                        Port = textBoxRDPort.Text != string.Empty ? int.Parse(textBoxRDPort.Text) : 5984,
+                        UserName = textBoxRDUserName.Text != string.Empty ? textBoxRDUserName.Text : null,
+                        Password = textBoxRDPassword.Text != string.Empty ? textBoxRDPassword.Text : null                
+                    };
+
                     Databases = newServer.GetDatabases();
                 }
                 catch (Exception E)
@@ -207,7 +214,7 @@ namespace Kanapes.Docking_Elements
                         try
                         {
                             //Create new document
-                            newDocument = newServer.CreateDocument(comboBoxRDDatabase.Text, "{ \"_id\":\"_design/" + textBoxRDID.Text + "\"}");
+                            newDocument = newServer.CreateDocument(comboBoxRDDatabase.Text, "{ \"_id\":" + JsonConvert.ToString("_design/" + textBoxRDID.Text) + "}");
 
                             //Get the server
                             ServerInfo S = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });

@@ -245,14 +245,16 @@ namespace Kanapes.Docking_Elements {
                     // the server node.
                     ServerInfo connectionInfo = _formMain.currentProject.Servers.Find(item => item.Address == treeViewAdvProject.SelectedNode.Parent.Parent.Text);
                     try {
-                        StreamWriter outputFile = new StreamWriter(saveFileDialog.FileName);
-                        // Node labels carry the design document name without its prefix, so
-                        // "_design/" is added back to form the document Id.
-                        outputFile.Write(new JsonFormatter(connectionInfo.GetDocumentAsJson(treeViewAdvProject.SelectedNode.Parent.Text, "_design/"+treeViewAdvProject.SelectedNode.Text)).Format());
-                        outputFile.Close();
+                        using (StreamWriter outputFile = new StreamWriter(saveFileDialog.FileName)) {
+                            // Node labels carry the design document name without its prefix, so
+                            // "_design/" is added back to form the document Id.
+                            outputFile.Write(new JsonFormatter(connectionInfo.GetDocumentAsJson(treeViewAdvProject.SelectedNode.Parent.Text, "_design/"+treeViewAdvProject.SelectedNode.Text)).Format());
+                            outputFile.Close();
+                        }
                     }
                     catch (Exception ex) {
                         _formMain.globalFunctions.ShowWarning("The local file" + saveFileDialog.FileName + " could not be Saved!"+Environment.NewLine+ex.Message);
+                        return;
                     }
                     this._formMain.LogAppend("Saved Design Document _design/" + treeViewAdvProject.SelectedNode.Text+" to local file: "+saveFileDialog.FileName);
                 }
@@ -750,7 +752,7 @@ namespace Kanapes.Docking_Elements {
                     return;
                 }
                 if ((TreeNodeTypes)treeViewAdvProject.SelectedNode.Tag == TreeNodeTypes.DESIGNDOCUMENT) {
-                    this._formMain.LogAppend("Created Rewrite Function number 1.");
+                    this._formMain.LogAppend("Created Rewrite Function number " + (treeViewAdvProject.SelectedNode.Nodes.Cast<TreeNodeAdv>().Where(node => node.Text == "rewrites").Sum(node => node.GetNodeCount(true)) + 1).ToString());
                 }
                 else if ((TreeNodeTypes)treeViewAdvProject.SelectedNode.Tag == TreeNodeTypes.REWRITES) {
                     // The tree has not been refreshed yet, so the count still excludes the new
@@ -1045,10 +1047,11 @@ namespace Kanapes.Docking_Elements {
         private void treeViewAdvProject_BeforeExpand(object sender, TreeViewAdvCancelableNodeEventArgs e) {
             #region PROJECT
             this._formMain.Cursor = Cursors.WaitCursor;
-            // The PROJECT case has no placeholder check. The root is expanded only right after it
-            // is created, or again after a collapse, which adds another set of server nodes.
+            // The PROJECT case has no placeholder check. The root is expanded right after it is
+            // created, or again after a collapse, which builds the server nodes anew.
             switch ((TreeNodeTypes)e.Node.Tag) {
                 case TreeNodeTypes.PROJECT:
+                    e.Node.Nodes.Clear();
                     //Populate Servers Node with Database servers
                     foreach (ServerInfo connectionInfo in _formMain.currentProject.Servers) {
                         // Each server node's label is its Address. Every later lookup of a server
@@ -1125,7 +1128,7 @@ namespace Kanapes.Docking_Elements {
                         // from this one JSON object.
                         JObject doc = (JObject)JsonConvert.DeserializeObject(connectionInfo.GetDocumentAsJson(e.Node.Parent.Text, "_design/" + e.Node.Text));
                         //Add Attachments Node
-                        if (doc["_attachments"]!=null && !doc["_attachments"].ToString().Equals("null")) {
+                        if (doc["_attachments"]!=null && doc["_attachments"].Type != JTokenType.Null) {
                             TreeNodeAdv attachmentsNode = new TreeNodeAdv("attachments");
                             attachmentsNode.Tag = TreeNodeTypes.ATTACHMENTS;
                             attachmentsNode.LeftImageIndices = new int[] { 6 };
@@ -1141,7 +1144,7 @@ namespace Kanapes.Docking_Elements {
                             e.Node.Nodes.Add(attachmentsNode);
                         }
                         //Add Show Functions Node
-                        if (doc["shows"] != null && !doc["shows"].ToString().Equals("null")) {
+                        if (doc["shows"] != null && doc["shows"].Type != JTokenType.Null) {
                             TreeNodeAdv showNodeParent = new TreeNodeAdv("shows");
                             showNodeParent.Tag = TreeNodeTypes.SHOWS;
                             showNodeParent.LeftImageIndices = new int[] { 4 };
@@ -1157,7 +1160,7 @@ namespace Kanapes.Docking_Elements {
                             e.Node.Nodes.Add(showNodeParent);
                         }
                         //Add List Functions Node
-                        if (doc["lists"] != null && !doc["lists"].ToString().Equals("null")) {
+                        if (doc["lists"] != null && doc["lists"].Type != JTokenType.Null) {
                             TreeNodeAdv listNodeParent = new TreeNodeAdv("lists");
                             listNodeParent.Tag = TreeNodeTypes.LISTS;
                             listNodeParent.LeftImageIndices = new int[] { 4 };
@@ -1171,7 +1174,7 @@ namespace Kanapes.Docking_Elements {
                             e.Node.Nodes.Add(listNodeParent);
                         }
                         //Add View Functions Node
-                        if (doc["views"] != null && !doc["views"].ToString().Equals("null")) {
+                        if (doc["views"] != null && doc["views"].Type != JTokenType.Null) {
                             TreeNodeAdv viewNodeParent = new TreeNodeAdv("views");
                             viewNodeParent.Tag = TreeNodeTypes.VIEWS;
                             viewNodeParent.LeftImageIndices = new int[] { 4 };
@@ -1185,7 +1188,7 @@ namespace Kanapes.Docking_Elements {
                             e.Node.Nodes.Add(viewNodeParent);
                         }
                         // Add the Validate Function to the Design Document.
-                        if (doc["validate_doc_update"] != null && !doc["validate_doc_update"].ToString().Equals("null")) {
+                        if (doc["validate_doc_update"] != null && doc["validate_doc_update"].Type != JTokenType.Null) {
                             // Validate is a single leaf with no children. Its handlers therefore
                             // use one fewer Parent step than the other function nodes.
                             TreeNodeAdv validateNode = new TreeNodeAdv("validate");
@@ -1194,7 +1197,7 @@ namespace Kanapes.Docking_Elements {
                             e.Node.Nodes.Add(validateNode);
                         }
                         // Add the Rewrite Functions to the Design Document.
-                        if (doc["rewrites"] != null && !doc["rewrites"].ToString().Equals("null")) {
+                        if (doc["rewrites"] != null && doc["rewrites"].Type != JTokenType.Null) {
                             TreeNodeAdv rewriteNodeParent = new TreeNodeAdv("rewrites");
                             rewriteNodeParent.Tag = TreeNodeTypes.REWRITES;
                             rewriteNodeParent.LeftImageIndices = new int[] { 4 };
@@ -1484,10 +1487,9 @@ namespace Kanapes.Docking_Elements {
                             this.contextMenuStrip.Items.Add(cmItemDeleteRewriteFunction);
                             break;
                     }
-                    // The point is in the panel's coordinates but comes from the tree's mouse
-                    // event. The two coincide only horizontally, because the tree sits below the
-                    // toolbar.
-                    this.contextMenuStrip.Show(this, new Point(e.X, e.Y), ToolStripDropDownDirection.Default);
+                    // The point comes from the tree's mouse event, so it is taken in the tree's
+                    // coordinates.
+                    this.contextMenuStrip.Show(treeViewAdvProject, new Point(e.X, e.Y), ToolStripDropDownDirection.Default);
                 }
             } else {
                 // No node is under the cursor.
@@ -1502,7 +1504,7 @@ namespace Kanapes.Docking_Elements {
                         ToolStripMenuItem cmItemAddServer = new ToolStripMenuItem("Add Server");
                         cmItemAddServer.Click += new EventHandler(this.toolStripButtonAddServer_Click);
                         this.contextMenuStrip.Items.Add(cmItemAddServer);
-                        this.contextMenuStrip.Show(this, new Point(e.X, e.Y), ToolStripDropDownDirection.Default);
+                        this.contextMenuStrip.Show(treeViewAdvProject, new Point(e.X, e.Y), ToolStripDropDownDirection.Default);
                     }
                 }
             }

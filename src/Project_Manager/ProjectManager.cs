@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Kanapes.Project_Manager
@@ -31,7 +34,16 @@ namespace Kanapes.Project_Manager
         {
             _formMain.LogAppend("Saved Project: " + project.Location + "\\" + project.Name + _formMain.globalFunctions.ProjectFileExtension);
             project.IsModified = false;
-            Serialize(project.Location + "\\" + project.Name + _formMain.globalFunctions.ProjectFileExtension, project);
+            try
+            {
+                Serialize(project.Location + "\\" + project.Name + _formMain.globalFunctions.ProjectFileExtension, project);
+            }
+            catch
+            {
+                // Nothing was saved, so the project stays modified.
+                project.IsModified = true;
+                throw;
+            }
         }
 
         public void SaveAs(string file, Project project)
@@ -42,20 +54,47 @@ namespace Kanapes.Project_Manager
 
         private void Serialize(string file, Project project)
         {
-            Stream ProjectFileStream = File.Open(file, FileMode.OpenOrCreate);
-            BinaryFormatter binaryFormater = new BinaryFormatter();
-            binaryFormater.Serialize(ProjectFileStream, project);
-            ProjectFileStream.Close();
+            // Create truncates a longer file left by an earlier save.
+            using (Stream ProjectFileStream = File.Open(file, FileMode.Create))
+            {
+                BinaryFormatter binaryFormater = new BinaryFormatter();
+                binaryFormater.Serialize(ProjectFileStream, project);
+                ProjectFileStream.Close();
+            }
         }
 
         private Project DeSerialize(string file)
         {
             Project project = null;
-            Stream ProjectFileStream = File.Open(file, FileMode.Open);
-            BinaryFormatter binaryFormater = new BinaryFormatter();
-            project = (Project)binaryFormater.Deserialize(ProjectFileStream);
-            ProjectFileStream.Close();
+            using (Stream ProjectFileStream = File.Open(file, FileMode.Open))
+            {
+                // The binder lets only the project's own types be read from the file.
+                BinaryFormatter binaryFormater = new BinaryFormatter { Binder = new ProjectBinder() };
+                project = (Project)binaryFormater.Deserialize(ProjectFileStream);
+                ProjectFileStream.Close();
+            }
             return project;
+        }
+
+        /// <summary>
+        /// Binds the types a project file holds: the project, its server list and the servers.
+        /// Any other type in the file is refused.
+        /// </summary>
+        private class ProjectBinder : SerializationBinder
+        {
+            private static readonly Type[] ProjectTypes = { typeof(Project), typeof(List<ServerInfo>), typeof(ServerInfo[]), typeof(ServerInfo) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in ProjectTypes)
+                {
+                    if (type.FullName == typeName)
+                    {
+                        return type;
+                    }
+                }
+                throw new SerializationException("The project file holds a type that is not part of a project: " + typeName);
+            }
         }
     }
 }

@@ -7,6 +7,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using System.Text;
 using WDK.API;
 
 namespace Kanapes.Project_Manager
@@ -952,18 +954,41 @@ namespace Kanapes.Project_Manager
             Address = ((string)info.GetValue("Address", typeof(string)));
             Port = ((int)info.GetValue("Port", typeof(int)));
             UserName = ((string)info.GetValue("UserName", typeof(string)));
-            Password = ((string)info.GetValue("Password", typeof(string)));
+            Password = UnprotectPassword((string)info.GetValue("Password", typeof(string)));
         }
 
         /// <summary>
-        /// The password is stored as plain text alongside the other fields, under these exact keys.
+        /// The password is stored encrypted for the current user, alongside the other fields,
+        /// under these exact keys.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext ctxt)
         {
             info.AddValue("Address", Address);
             info.AddValue("Port", Port);
             info.AddValue("UserName", UserName);
-            info.AddValue("Password", Password);
+            info.AddValue("Password", ProtectPassword(Password));
+        }
+
+        private static string ProtectPassword(string password)
+        {
+            if (string.IsNullOrEmpty(password))
+            {
+                return password;
+            }
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        private static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                // A project file written before passwords were encrypted holds the plain text.
+                return stored;
+            }
         }
     }
 }

@@ -183,11 +183,13 @@ namespace Kanapes.Tab_Elements
 
                 try
                 {
-                    StreamWriter file = new StreamWriter(saveFileDialog.FileName);
-                    // Write the server's stored copy, not the editor text, so unsaved edits are
-                    // not included in the file.
-                    file.Write(new JsonFormatter(si.GetDocumentAsJson(_database, _document)).Format());
-                    file.Close();
+                    using (StreamWriter file = new StreamWriter(saveFileDialog.FileName))
+                    {
+                        // Write the server's stored copy, not the editor text, so unsaved edits
+                        // are not included in the file.
+                        file.Write(new JsonFormatter(si.GetDocumentAsJson(_database, _document)).Format());
+                        file.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -287,7 +289,7 @@ namespace Kanapes.Tab_Elements
 
 
                 // Cancel keeps the tab open, and No closes it without saving. Yes saves first and
-                // then lets the close continue.
+                // then lets the close continue, unless the save failed.
                 if (result == DialogResult.Cancel)
                 {
                     e.Cancel = true;
@@ -295,6 +297,7 @@ namespace Kanapes.Tab_Elements
                 else if (result == DialogResult.Yes)
                 {
                     Save();
+                    e.Cancel = _isModified;
                 }
             }
         }

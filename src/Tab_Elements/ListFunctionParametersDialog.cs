@@ -38,7 +38,7 @@ namespace Kanapes.Tab_Elements
             JObject document_json = (JObject)JsonConvert.DeserializeObject(si.GetDocumentAsJson(this._database, this._document));
 
             // Skips both a missing views member and one whose value is JSON null.
-            if (document_json["views"] != null && !document_json["views"].ToString().Equals("null"))
+            if (document_json["views"] != null && document_json["views"].Type != JTokenType.Null)
             {
                 JObject views = (JObject)JsonConvert.DeserializeObject(document_json["views"].ToString());
                 foreach (KeyValuePair<String, JToken> view_pair in views)

@@ -97,11 +97,10 @@ namespace Kanapes.Tab_Elements
                         var myDataSet = new DataSet();
                         myDataSet.Tables.Add("List Results");
 
-                        // Trim drops leading whitespace but the IndexOf offset comes from the
-                        // untrimmed string, so a leading blank line shifts the cut. With no
+                        // The header is cut at the first newline of the trimmed text. With no
                         // newline at all IndexOf returns -1, Substring throws, and the catch
                         // leaves only the raw view.
-                        string headerRow = listResult.ContentString.Trim().Substring(0, listResult.ContentString.IndexOf("\n"));
+                        string headerRow = listResult.ContentString.Trim().Substring(0, listResult.ContentString.Trim().IndexOf("\n"));
                         // Columns come from a plain comma split with no quote handling. Duplicate
                         // header names make Columns.Add throw, which also drops the grid view.
                         foreach (string columnName in headerRow.Split(",".ToCharArray()))
@@ -112,7 +111,7 @@ namespace Kanapes.Tab_Elements
                         // Everything after the first newline is a data row. Splitting on '\n'
                         // alone leaves any '\r' on the last field of each row.
                         string[] fileRows =
-                            listResult.ContentString.Trim().Substring(listResult.ContentString.IndexOf("\n") + 1).
+                            listResult.ContentString.Trim().Substring(listResult.ContentString.Trim().IndexOf("\n") + 1).
                                 Split("\n".ToCharArray());
                         foreach (string row in fileRows)
                         {
@@ -524,17 +523,17 @@ namespace Kanapes.Tab_Elements
             {
                 try
                 {
-                    // The writer is closed only on success. If Write throws, the file handle stays
-                    // open until finalization.
-                    var sw = new StreamWriter(saveFileDialog.FileName);
-                    sw.Write(new JsonFormatter(editControlCode.Text).Format());
-                    sw.Close();
+                    using (var sw = new StreamWriter(saveFileDialog.FileName))
+                    {
+                        sw.Write(new JsonFormatter(editControlCode.Text).Format());
+                        sw.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
                     _formMain.globalFunctions.ShowWarning("The local file" + saveFileDialog.FileName + " could not be Saved!" + Environment.NewLine + ex.Message);
+                    return;
                 }
-                // This log line is written even when saving failed and the warning was shown.
                 _formMain.LogAppend("Saved List " + _list + " Result to local file: " + saveFileDialog.FileName);
             }
         }

@@ -152,8 +152,7 @@ namespace Kanapes.Tab_Elements
         }
 
         /// <summary>
-        /// Yes saves before the close goes on, but a failed save does not cancel the close and the
-        /// edits are lost.
+        /// Yes saves before the close goes on; a failed save cancels the close, so the edits stay.
         /// </summary>
         private void RewriteFunctionTab_FormClosing(object sender, FormClosingEventArgs e) {
             if (_isModified) {
@@ -166,6 +165,7 @@ namespace Kanapes.Tab_Elements
 
                 if (result == DialogResult.Yes) {
                     Save();
+                    e.Cancel = _isModified;
                 }
             }
         }

@@ -153,6 +153,8 @@ namespace Kanapes.Tab_Elements
                 else if (confirmResult == DialogResult.Yes)
                 {
                     Save();
+                    // A failed save keeps the tab open with its edits.
+                    e.Cancel = _IsModified;
                 }
             }
         }

@@ -74,6 +74,11 @@ namespace Kanapes.Tab_Elements
         /// </summary>
         private void LoadDocuments(string startKey, long limit)
         {
+            // The rows of the page being left are disposed, as Clear only removes them.
+            while (panelDocuments.Controls.Count > 0)
+            {
+                panelDocuments.Controls[0].Dispose();
+            }
             panelDocuments.Controls.Clear();
 
             ServerInfo si = _formMain.currentProject.Servers.Find(

@@ -126,15 +126,18 @@ namespace Kanapes.Tab_Elements
             {
                 try
                 {
-                    StreamWriter sw = new StreamWriter(saveFileDialog.FileName);
-                    // The shown text is formatted again as it is written, not saved exactly as
-                    // displayed.
-                    sw.Write(new JsonFormatter(editControlCode.Text).Format());
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(saveFileDialog.FileName))
+                    {
+                        // The shown text is formatted again as it is written, not saved exactly as
+                        // displayed.
+                        sw.Write(new JsonFormatter(editControlCode.Text).Format());
+                        sw.Close();
+                    }
                 }
                 catch (System.Exception ex)
                 {
                     _formMain.globalFunctions.ShowWarning("The local file" + saveFileDialog.FileName + " could not be Saved!" + Environment.NewLine + ex.Message);
+                    return;
                 }
 
                 _formMain.LogAppend("Saved View " + _view + " Result to local file: " + saveFileDialog.FileName);

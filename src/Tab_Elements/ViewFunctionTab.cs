@@ -288,7 +288,11 @@ namespace Kanapes.Tab_Elements
                     return;
                 }
                 else if (results == DialogResult.Yes)
+                {
                     Save();
+                    // A failed save keeps the tab open with its edits.
+                    e.Cancel = _isModified;
+                }
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
@@ -94,7 +95,7 @@ namespace Kanapes.Tab_Elements
         {
             // Add a css style to the top which is Microsoft Word 2007-ish and will do for the moment.
             string HTML = @"<html><head><style type=""text/css"">" +
-                    $@"body {{border-left: dotted 1px #bbb; font-family: '{_formMain.appOptions.WelcomeTabRssFontName}'; serif; font-size: {_formMain.appOptions.WelcomeTabRssFontSize}px;}} " +
+                    $@"body {{border-left: dotted 1px #bbb; font-family: '{_formMain.appOptions.WelcomeTabRssFontName}', serif; font-size: {_formMain.appOptions.WelcomeTabRssFontSize}px;}} " +
                     $@"h1{{font-size: {_formMain.appOptions.WelcomeTabRssFontSize + 5f}px;}} " +
                     $@"h3{{font-size: {_formMain.appOptions.WelcomeTabRssFontSize - 2f}px;}} " +
                     @"hr {border: none; border-bottom: dotted 1px #ccc; margin-top: 5px; margin-bottom: 5px;}</style></head><body>";
@@ -110,9 +111,9 @@ namespace Kanapes.Tab_Elements
                     foreach (SyndicationItem item in feed.Items)
                     {
                         // Write the HTML output
-                        HTML += @"<h1><a target=""_blank"" href=""" + System.Net.WebUtility.HtmlEncode(item.Links[0].Uri.ToString()) + @""">" + System.Net.WebUtility.HtmlEncode(item.Title.Text) + "</a></h1>";
+                        HTML += @"<h1><a target=""_blank"" href=""" + System.Net.WebUtility.HtmlEncode(item.Links.FirstOrDefault()?.Uri.ToString()) + @""">" + System.Net.WebUtility.HtmlEncode(item.Title?.Text) + "</a></h1>";
                         HTML += "<h3>" + item.PublishDate + "</h3>";
-                        HTML += item.Summary.Text;
+                        HTML += System.Net.WebUtility.HtmlEncode(item.Summary?.Text);
                         HTML += @"<hr/>";
                     }
                 }

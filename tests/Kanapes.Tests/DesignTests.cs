@@ -112,6 +112,18 @@ namespace Kanapes.Tests
                 ui.Select("127.0.0.1", database, "app");
                 Ui.Click(ui.Explorer, "toolStripButtonCopyDesignDocument_Click");
                 Assert.NotNull(ui.Server.GetShowFunction(target, "_design/remote", "hello"));
+
+                using (CopyDesignDocumentDialog copy = new CopyDesignDocumentDialog(ui.Main, "127.0.0.1", database, "_design/app"))
+                {
+                    Ui.Get<TextBox>(copy, "textBoxRDAddress").Text = "localhost";
+                    Ui.Get<TextBox>(copy, "textBoxRDPort").Text = _server.Port.ToString();
+                    Ui.Click(copy, "buttonRDTestConnection_Click");
+                    Ui.Get<TextBox>(copy, "textBoxRDPort").Text = "port";
+                    ui.AnswerMessage(DialogResult.OK);
+                    Ui.Click(copy, "buttonRDTestConnection_Click");
+                    Assert.False(Ui.Get<Button>(copy, "buttonRDCopy").Enabled);
+                    Assert.StartsWith("Could not connect to the selected server!", ui.Messages.Single());
+                }
                 Assert.Contains("Copyed Document: _design/app to Document: localhost/" + target + "/_design/remote", ui.Log);
 
                 ui.Select("127.0.0.1", database, "app");

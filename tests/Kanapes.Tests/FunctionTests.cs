@@ -67,8 +67,15 @@ namespace Kanapes.Tests
                 Assert.Equal("Hello Ann", new WebClient().DownloadString("http://127.0.0.1:" + _server.Port + "/" + database + "/_design/app/_show/hello/a"));
                 Assert.Equal(new[] { "hello" }, ui.Children("127.0.0.1", database, "app", "shows"));
 
+                Editor(tab).Text += " ";
+                tab.Refresh();
+                ui.CloseWithFailingSave(tab);
+                Assert.False(tab.IsDisposed);
+                Assert.StartsWith("The Show Function could not be updated!", ui.Messages.Last());
+
                 ui.Select("127.0.0.1", database, "app", "shows", "hello");
                 ui.AnswerMessage(DialogResult.Yes);
+                ui.AnswerMessage(DialogResult.No);
                 Ui.Click(ui.Explorer, "toolStripButtonDeleteShowFunction_Click");
                 Assert.False(ui.Server.ExistsShowFunction(database, "_design/app", "hello"));
                 Assert.True(tab.IsDisposed);
@@ -167,6 +174,23 @@ namespace Kanapes.Tests
         }
 
         [Fact]
+        public void J17_ADesignDocumentWhoseViewsAreNullShowsItsListsAndExecuteWarns()
+        {
+            using (Ui ui = new Ui(_server))
+            {
+                string database = Setup(ui, "j17");
+                ui.Server.CreateDocument(database, "{\"_id\":\"_design/noviews\",\"views\":null,\"lists\":{\"text\":\"function(head, req) { send('x'); }\"}}");
+
+                Assert.Equal(new[] { "lists" }, ui.Children("127.0.0.1", database, "noviews"));
+                ui.Select("127.0.0.1", database, "noviews", "lists", "text");
+                ui.AnswerMessage(DialogResult.OK);
+                ui.Answer<ListFunctionParametersDialog>(dialog => dialog.Close());
+                Ui.Click(ui.Explorer, "toolStripButtonExecuteListFunction_Click");
+                Assert.Equal("The Design Document does not contain any Views! The List Function cannot be executed!", ui.Messages.Single());
+            }
+        }
+
+        [Fact]
         public void J17_ListFunctionIsAddedRunAgainWithOtherParametersSavedAndDeleted()
         {
             using (Ui ui = new Ui(_server))
@@ -253,8 +277,15 @@ namespace Kanapes.Tests
                 Ui.Get<ToolStripButton>(result, "toolStripButtonSaveLocally").PerformClick();
                 Assert.Equal(3, (int)JObject.Parse(File.ReadAllText(file))["rows"][0]["value"]);
 
+                Editor(tab, "editControlMap").Text += " ";
+                tab.Refresh();
+                ui.CloseWithFailingSave(tab);
+                Assert.False(tab.IsDisposed);
+                Assert.StartsWith("The View Function could not be updated!", ui.Messages.Last());
+
                 ui.Select("127.0.0.1", database, "app", "views", "byName");
                 ui.AnswerMessage(DialogResult.Yes);
+                ui.AnswerMessage(DialogResult.No);
                 Ui.Click(ui.Explorer, "toolStripButtonDeleteViewFunction_Click");
                 Assert.False(ui.Server.ExistsViewFunction(database, "_design/app", "byName"));
                 Assert.True(tab.IsDisposed);
@@ -281,9 +312,16 @@ namespace Kanapes.Tests
                 Assert.Contains("An Error Occured: bad documents are refused", ui.Log);
                 Assert.NotNull(ui.Server.CreateDocument(database, "{\"good\":true}"));
 
+                Editor(tab).Text += " ";
+                tab.Refresh();
+                ui.CloseWithFailingSave(tab);
+                Assert.False(tab.IsDisposed);
+                Assert.StartsWith("The Validate Function could not be updated!", ui.Messages.Last());
+
                 ui.Select("127.0.0.1", database, "app", "validate");
                 Ui.Click(ui.Explorer, "toolStripButtonEditValidateFunction_Click");
                 ui.AnswerMessage(DialogResult.Yes);
+                ui.AnswerMessage(DialogResult.No);
                 Ui.Click(ui.Explorer, "toolStripButtonDeleteValidateFunction_Click");
                 Assert.False(ui.Server.ExistsValidateFunction(database, "_design/app"));
                 Assert.Empty(ui.Main.MdiChildren.OfType<ValidateFunctionTab>());

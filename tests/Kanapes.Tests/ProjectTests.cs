@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Kanapes.Project_Manager;
 using Kanapes.Tab_Elements;
@@ -35,7 +38,7 @@ namespace Kanapes.Tests
                 WelcomeTab welcome = ui.Tab<WelcomeTab>();
                 string html = Html(welcome);
                 Assert.Contains("<a target=\"_blank\" href=\"http://127.0.0.1/release-1.0\">Release 1.0</a></h1>", html);
-                Assert.Contains("First <b>stable</b> release.", html);
+                Assert.Contains("First &lt;b&gt;stable&lt;/b&gt; release.", html);
                 Assert.Contains("<h3>" + new DateTimeOffset(2026, 12, 1, 10, 0, 0, TimeSpan.Zero) + "</h3>", html);
                 Assert.Empty(ui.Log);
 
@@ -43,6 +46,17 @@ namespace Kanapes.Tests
                 Ui.Get<CheckBox>(welcome, "checkBoxWelcomeTabShowOnStartup").Checked = false;
                 Assert.True(ui.Main.appOptions.WelcomeTabCloseAfterLoad);
                 Assert.False(ui.Main.appOptions.WelcomeTabShowOnStartup);
+            }
+        }
+
+        [Fact]
+        public void J2_AFeedItemWithOnlyATitleIsShown()
+        {
+            string feed = Path.Combine(Path.GetTempPath(), Ui.NewName("feed") + ".xml");
+            File.WriteAllText(feed, "<rss version=\"2.0\"><channel><title>News</title><link>http://127.0.0.1/</link><description>News</description><item><title>Only a title</title></item></channel></rss>");
+            using (Ui ui = new Ui(_server, options => { options["WelcomeTabShowOnStartup"] = true; options["WelcomeTabRSSFeedAddress"] = feed; }))
+            {
+                Assert.Contains("<a target=\"_blank\" href=\"\">Only a title</a></h1>", Html(ui.Tab<WelcomeTab>()));
             }
         }
 
@@ -68,12 +82,15 @@ namespace Kanapes.Tests
                 Assert.Contains("Created new Project: " + location + "\\Test.kanapes", ui.Log);
                 Assert.Equal("Test", ui.Tree.Nodes[0].Text);
 
+                ui.Server.Password = "s3cret";
                 ui.AnswerMessage(DialogResult.Yes);
                 ui.Main.CloseProject();
                 Assert.Equal(0, ui.Tree.Nodes.Count);
+                Assert.DoesNotContain("s3cret", File.ReadAllText(file));
 
                 ui.AnswerFile(file);
                 ui.Main.OpenProject();
+                Assert.Equal("s3cret", ui.Main.currentProject.Servers.Single().Password);
                 Assert.Equal("127.0.0.1", ui.Main.currentProject.Servers.Single().Address);
                 Assert.Equal(_server.Port, ui.Main.currentProject.Servers.Single().Port);
                 Assert.Equal(new[] { "127.0.0.1" }, ui.Tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
@@ -82,6 +99,21 @@ namespace Kanapes.Tests
                 ui.Answer<NewProjectDialog>(dialog => dialog.DialogResult = DialogResult.Cancel);
                 ui.Main.CreateNewProject();
                 Assert.Equal(0, ui.Tree.Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void J4_AFileThatHoldsAnythingButAProjectIsRefused()
+        {
+            string other = Path.Combine(Path.GetTempPath(), Ui.NewName("other") + ".kanapes");
+            using (Stream stream = File.Create(other))
+            {
+                new BinaryFormatter().Serialize(stream, new List<string> { "Test" });
+            }
+            using (Ui ui = new Ui(_server))
+            {
+                ui.AnswerFile(other);
+                Assert.Throws<SerializationException>(() => ui.Main.OpenProject());
             }
         }
 

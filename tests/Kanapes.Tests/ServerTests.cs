@@ -28,6 +28,9 @@ namespace Kanapes.Tests
             {
                 ui.NewProjectWithServer();
                 Assert.Contains("Added new Connection to Project: 127.0.0.1", ui.Log);
+                ui.Tree.Nodes[0].Collapse();
+                ui.Tree.Nodes[0].Expand();
+                Assert.Single(ui.Tree.Nodes[0].Nodes);
                 Assert.Contains("_users", ui.Children("127.0.0.1"));
 
                 ui.Select("127.0.0.1");
@@ -120,8 +123,10 @@ namespace Kanapes.Tests
                 Func<string[]> shown = () => Ui.Get<Panel>(tab, "panelDocuments").Controls.Cast<ViewDocumentsComponent>().Select(row => row.ID).ToArray();
 
                 Assert.Equal(Enumerable.Range(0, 10).Select(i => "doc" + i.ToString("00")), shown());
+                Control firstRow = Ui.Get<Panel>(tab, "panelDocuments").Controls[0];
                 Ui.Get<Button>(tab, "buttonNextPage").PerformClick();
                 Assert.Equal(new[] { "doc10", "doc11" }, shown());
+                Assert.True(firstRow.IsDisposed);
                 Assert.False(Ui.Get<Button>(tab, "buttonNextPage").Enabled);
                 Ui.Get<Button>(tab, "buttonPreviousPage").PerformClick();
                 Assert.Equal("doc00", shown()[0]);
@@ -224,6 +229,11 @@ namespace Kanapes.Tests
                 ui.AnswerMessage(DialogResult.Cancel);
                 tab.Close();
                 Assert.False(tab.IsDisposed);
+
+                tab.Refresh();
+                ui.CloseWithFailingSave(tab);
+                Assert.False(tab.IsDisposed);
+                Assert.StartsWith("The Document could not be updated!", ui.Messages.Last());
 
                 ui.AnswerMessage(DialogResult.Yes);
                 ui.AnswerMessage(DialogResult.No);

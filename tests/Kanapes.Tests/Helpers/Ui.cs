@@ -127,6 +127,19 @@ namespace Kanapes.Tests.Helpers
             });
         }
 
+        /// <summary>
+        /// Closes the modified tab and answers Yes to its save prompt while the project's server
+        /// has another address, so that the tab's save cannot find it and fails.
+        /// </summary>
+        public void CloseWithFailingSave(Form tab)
+        {
+            Server.Address = "elsewhere";
+            AnswerMessage(DialogResult.Yes);
+            AnswerMessage(DialogResult.OK);
+            tab.Close();
+            Server.Address = Address;
+        }
+
         private void AnswerOpenModal()
         {
             Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible && form.DialogResult == DialogResult.None && !_answered.Contains(form));
