@@ -58,20 +58,20 @@ namespace Kanapes.Docking_Elements
             _document = document;
             
             //Add databases to the combo boxes
-            ServerInfo S = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
+            ServerInfo serverInfo = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
             // Finds the project server whose Address equals the one passed in; the dialog expects
-            // such a server to exist, otherwise S is null and this call throws.
-            List<string>D = S.GetDatabases();
+            // such a server to exist, otherwise serverInfo is null and this call throws.
+            List<string> databases = serverInfo.GetDatabases();
 
-            if (D != null)
+            if (databases != null)
             {
                 comboBoxLDDatabase.Items.Clear();
-                for (int i = 0; i < D.Count; i++ )
+                for (int i = 0; i < databases.Count; i++ )
                 {
-                    comboBoxLDDatabase.Items.Add(D[i].ToString());
+                    comboBoxLDDatabase.Items.Add(databases[i]);
                     // Preselects the source database so a local copy defaults to the same
                     // database; if it is not listed, nothing is selected.
-                    if (D[i].ToString().Equals(_database))
+                    if (databases[i].Equals(_database))
                     {
                         comboBoxLDDatabase.SelectedIndex = i;
                     }
@@ -89,10 +89,10 @@ namespace Kanapes.Docking_Elements
         //Private functions
         private void buttonLDCopy_Click(object sender, EventArgs e)
         {
-            ServerInfo S = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
+            ServerInfo serverInfo = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
             if (!string.IsNullOrEmpty(textBoxLDID.Text))
             {
-                if (S.DocumentExists(comboBoxLDDatabase.Text, "_design/" + textBoxLDID.Text))
+                if (serverInfo.DocumentExists(comboBoxLDDatabase.Text, "_design/" + textBoxLDID.Text))
                 {
                     _formMain.globalFunctions.ShowWarning("A Document with the selected ID already exists!");
                 }
@@ -104,13 +104,13 @@ namespace Kanapes.Docking_Elements
                     try
                     {
                         //Create new document
-                        newDocument = S.CreateDocument(comboBoxLDDatabase.Text, "{ \"_id\":" + JsonConvert.ToString("_design/" + textBoxLDID.Text) + "}");
+                        newDocument = serverInfo.CreateDocument(comboBoxLDDatabase.Text, "{ \"_id\":" + JsonConvert.ToString("_design/" + textBoxLDID.Text) + "}");
 
                         //Get document from database
-                        string D = S.GetDocumentAsJson(_database, _document);
+                        string documentJson = serverInfo.GetDocumentAsJson(_database, _document);
                         
                         //Update the document on the new database with the previous one
-                        newDocument = S.UpdateDocument(comboBoxLDDatabase.Text, newDocument.Id, D);
+                        newDocument = serverInfo.UpdateDocument(comboBoxLDDatabase.Text, newDocument.Id, documentJson);
 
                         //LOG
                         if (newDocument != null)
@@ -118,9 +118,9 @@ namespace Kanapes.Docking_Elements
                             _formMain.LogAppend("Copyed Document: " + _document + " to Document: " + comboBoxLDDatabase.Text + "/" + newDocument.Id);
                         }
                     }
-                    catch (Exception E)
+                    catch (Exception ex)
                     {
-                        _formMain.LogAppend("Error Copying Document: " + E.Message);
+                        _formMain.LogAppend("Error Copying Document: " + ex.Message);
                         return;
                     }
                     this.DialogResult = DialogResult.OK;
@@ -147,7 +147,7 @@ namespace Kanapes.Docking_Elements
                 textBoxRDID.Enabled = false;
                 buttonRDCopy.Enabled = false;
 
-                List<string> Databases = new List<string>();
+                List<string> databases = new List<string>();
                 try
                 {
                     // A port that is not a number fails here like a failed connection: the
@@ -160,24 +160,24 @@ namespace Kanapes.Docking_Elements
                         Password = textBoxRDPassword.Text != string.Empty ? textBoxRDPassword.Text : null                
                     };
 
-                    Databases = newServer.GetDatabases();
+                    databases = newServer.GetDatabases();
                 }
-                catch (Exception E)
+                catch (Exception ex)
                 {
                     _formMain.globalFunctions.ShowWarning("Could not connect to the selected server!" + Environment.NewLine +
-                        E.Message);
+                        ex.Message);
                     return;
                 }
 
                 // A null or empty database list counts as "no databases", and the copy controls
                 // stay disabled, so buttonRDCopy can only be used after a successful listing.
-                if (Databases != null && Databases.Count != 0)
+                if (databases != null && databases.Count != 0)
                 {
                     //Add databases to the combo boxes
                     comboBoxRDDatabase.Items.Clear();
-                    for (int i = 0; i < Databases.Count; i++)
+                    for (int i = 0; i < databases.Count; i++)
                     {
-                        comboBoxRDDatabase.Items.Add(Databases[i].ToString());
+                        comboBoxRDDatabase.Items.Add(databases[i]);
                     }
 
                     // At least one database exists here, so selecting index 0 always succeeds and
@@ -217,13 +217,13 @@ namespace Kanapes.Docking_Elements
                             newDocument = newServer.CreateDocument(comboBoxRDDatabase.Text, "{ \"_id\":" + JsonConvert.ToString("_design/" + textBoxRDID.Text) + "}");
 
                             //Get the server
-                            ServerInfo S = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
+                            ServerInfo serverInfo = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
 
                             //Get document from database
-                            string D = S.GetDocumentAsJson(_database, _document);
+                            string documentJson = serverInfo.GetDocumentAsJson(_database, _document);
 
                             //Update the document on the new database with the previous one
-                            newDocument = newServer.UpdateDocument(comboBoxRDDatabase.Text, newDocument.Id, D);
+                            newDocument = newServer.UpdateDocument(comboBoxRDDatabase.Text, newDocument.Id, documentJson);
 
                             //LOG
                             if (newDocument != null)
@@ -235,9 +235,9 @@ namespace Kanapes.Docking_Elements
                                                     textBoxRDAddress.Text + "/" + comboBoxRDDatabase.Text + "/" + newDocument.Id);
                             }
                         }
-                        catch (Exception E)
+                        catch (Exception ex)
                         {
-                            _formMain.LogAppend("Error Copying Document: " + E.Message);
+                            _formMain.LogAppend("Error Copying Document: " + ex.Message);
                             return;
                         }
                         this.DialogResult = DialogResult.OK;
@@ -258,16 +258,16 @@ namespace Kanapes.Docking_Elements
             if (tabControlCopyModes.SelectedIndex == 0)
                 {
                     //Add databases to the combo boxes
-                    ServerInfo S = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
-                    List<string> D = S.GetDatabases();
+                    ServerInfo serverInfo = _formMain.currentProject.Servers.Find(delegate(ServerInfo item) { return item.Address == _server; });
+                    List<string> databases = serverInfo.GetDatabases();
 
-                    if (D != null)
+                    if (databases != null)
                     {
                         comboBoxLDDatabase.Items.Clear();
-                        for (int i = 0; i < D.Count; i++)
+                        for (int i = 0; i < databases.Count; i++)
                         {
-                            comboBoxLDDatabase.Items.Add(D[i].ToString());
-                            if (D[i].ToString().Equals(_database))
+                            comboBoxLDDatabase.Items.Add(databases[i]);
+                            if (databases[i].Equals(_database))
                             {
                                 comboBoxLDDatabase.SelectedIndex = i;
                             }
