@@ -1334,9 +1334,9 @@ namespace Kanapes.Docking_Elements {
                             cmItemCreateDatabase.Click += new EventHandler(this.toolStripButtonCreateDatabase_Click);
                             this.contextMenuStrip.Items.Add(cmItemCreateDatabase);
                             this.contextMenuStrip.Items.Add("-");
-                            ToolStripMenuItem scmItemServerProperties = new ToolStripMenuItem("Properties");
-                            scmItemServerProperties.Click += new EventHandler(this.toolStripButtonServerProperties_Click);
-                            this.contextMenuStrip.Items.Add(scmItemServerProperties);
+                            ToolStripMenuItem cmItemServerProperties = new ToolStripMenuItem("Properties");
+                            cmItemServerProperties.Click += new EventHandler(this.toolStripButtonServerProperties_Click);
+                            this.contextMenuStrip.Items.Add(cmItemServerProperties);
                             break;
                         case TreeNodeTypes.DATABASE:
                             this.contextMenuStrip.Items.Add("-");

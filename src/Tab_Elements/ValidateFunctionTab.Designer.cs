@@ -183,7 +183,7 @@ namespace Kanapes.Tab_Elements
             this.Name = "ValidateFunctionTab";
             this.ShowIcon = false;
             this.Text = "Document";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ShowFunctionTab_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ValidateFunctionTab_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.editControlCode)).EndInit();
             this.splitContainerPanels.Panel1.ResumeLayout(false);
             this.splitContainerPanels.Panel1.PerformLayout();

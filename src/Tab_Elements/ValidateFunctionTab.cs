@@ -140,7 +140,7 @@ namespace Kanapes.Tab_Elements
             }
         }
 
-        private void ShowFunctionTab_FormClosing(object sender, FormClosingEventArgs e)
+        private void ValidateFunctionTab_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_IsModified)
             {

@@ -211,11 +211,11 @@ namespace Kanapes.Tab_Elements
 
         private void toolStripButtonAddDesignDocument_Click(object sender, EventArgs e)
         {
-            AddDesignDocumentDialog addddocDialog = new AddDesignDocumentDialog(_formMain, _server, _database);
-            DialogResult result = addddocDialog.ShowDialog();
+            AddDesignDocumentDialog addDesignDocDialog = new AddDesignDocumentDialog(_formMain, _server, _database);
+            DialogResult result = addDesignDocDialog.ShowDialog();
             if (DialogResult.OK == result)
             {
-                DocumentTab dt = new DocumentTab(_formMain, this._server, this._database, addddocDialog.newDocument.Id);
+                DocumentTab dt = new DocumentTab(_formMain, this._server, this._database, addDesignDocDialog.newDocument.Id);
                 _formMain.ShowTab(dt);
                 _formMain.SelectProjectExplorerNode(_server, _database);
                 _formMain.RefreshProjectExplorer();

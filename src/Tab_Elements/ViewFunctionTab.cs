@@ -276,7 +276,7 @@ namespace Kanapes.Tab_Elements
 
         #endregion
 
-        private void ShowFunctionTab_FormClosing(object sender, FormClosingEventArgs e)
+        private void ViewFunctionTab_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_isModified)
             {
@@ -296,7 +296,7 @@ namespace Kanapes.Tab_Elements
             }
         }
 
-        private void editControlCode_TextChanging(object sender, Syncfusion.Windows.Forms.Edit.TextChangingEventArgs e)
+        private void editControlMapReduce_TextChanging(object sender, Syncfusion.Windows.Forms.Edit.TextChangingEventArgs e)
         {
             if (!_isFirstLoad)
                 _isModified = true;
@@ -388,7 +388,7 @@ namespace Kanapes.Tab_Elements
             this.editControlReduce.TabIndex = 2;
             this.editControlReduce.Text = "";
             this.editControlReduce.VisualColumn = 1;
-            this.editControlReduce.TextChanging += new Syncfusion.Windows.Forms.Edit.TextChangingEventHandler(this.editControlCode_TextChanging);
+            this.editControlReduce.TextChanging += new Syncfusion.Windows.Forms.Edit.TextChangingEventHandler(this.editControlMapReduce_TextChanging);
             this.editControlReduce.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editControlReduce_KeyDown);
             // 
             // splitContainerPanels
@@ -493,7 +493,7 @@ namespace Kanapes.Tab_Elements
             this.editControlMap.TabIndex = 1;
             this.editControlMap.Text = "";
             this.editControlMap.VisualColumn = 1;
-            this.editControlMap.TextChanging += new Syncfusion.Windows.Forms.Edit.TextChangingEventHandler(this.editControlCode_TextChanging);
+            this.editControlMap.TextChanging += new Syncfusion.Windows.Forms.Edit.TextChangingEventHandler(this.editControlMapReduce_TextChanging);
             this.editControlMap.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editControlMap_KeyDown);
             // 
             // splitContainerReduce
@@ -616,7 +616,7 @@ namespace Kanapes.Tab_Elements
             this.Name = "ViewFunctionTab";
             this.ShowIcon = false;
             this.Text = "Document";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ShowFunctionTab_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ViewFunctionTab_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.editControlReduce)).EndInit();
             this.splitContainerPanels.Panel1.ResumeLayout(false);
             this.splitContainerPanels.Panel1.PerformLayout();
