@@ -733,7 +733,7 @@ namespace Kanapes.Docking_Elements {
                             if (treeViewAdvProject.SelectedNode.Nodes[i].Text == "rewrites") {
                                 // GetNodeCount(true) counts every node below the folder. Rule
                                 // nodes have no children, so this equals the number of rules.
-                                connectionInfo.SetRewriteFunction(treeViewAdvProject.SelectedNode.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Text, Convert.ToInt32(treeViewAdvProject.SelectedNode.Nodes[i].GetNodeCount(true)), rewriteFunction);
+                                connectionInfo.SetRewriteFunction(treeViewAdvProject.SelectedNode.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Text, treeViewAdvProject.SelectedNode.Nodes[i].GetNodeCount(true), rewriteFunction);
                                 rewriteExists = true;
                                 break;
                             }
@@ -744,7 +744,7 @@ namespace Kanapes.Docking_Elements {
                         ServerInfo connectionInfo = _formMain.currentProject.Servers.Find(item => item.Address == treeViewAdvProject.SelectedNode.Parent.Parent.Parent.Text);
                         // From the "rewrites" folder itself, its own rule count is the append
                         // index.
-                        connectionInfo.SetRewriteFunction(treeViewAdvProject.SelectedNode.Parent.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Parent.Text, Convert.ToInt32(treeViewAdvProject.SelectedNode.GetNodeCount(true)), rewriteFunction);
+                        connectionInfo.SetRewriteFunction(treeViewAdvProject.SelectedNode.Parent.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Parent.Text, treeViewAdvProject.SelectedNode.GetNodeCount(true), rewriteFunction);
                     }
                 }
                 catch (Exception ex) {
@@ -767,7 +767,7 @@ namespace Kanapes.Docking_Elements {
                     // same index the rule was written to.
                     for (int i = treeViewAdvProject.SelectedNode.Nodes.Count-1; i >= 0; i--) {
                         if (treeViewAdvProject.SelectedNode.Nodes[i].Text == "rewrites") {
-                            RewriteFunctionTab newTab = new RewriteFunctionTab(this._formMain, treeViewAdvProject.SelectedNode.Parent.Parent.Text, treeViewAdvProject.SelectedNode.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Text, Convert.ToInt32(treeViewAdvProject.SelectedNode.Nodes[i].GetNodeCount(true)));
+                            RewriteFunctionTab newTab = new RewriteFunctionTab(this._formMain, treeViewAdvProject.SelectedNode.Parent.Parent.Text, treeViewAdvProject.SelectedNode.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Text, treeViewAdvProject.SelectedNode.Nodes[i].GetNodeCount(true));
                             _formMain.ShowTab(newTab);
                             rewriteExists = true;
                             break;
@@ -780,7 +780,7 @@ namespace Kanapes.Docking_Elements {
                     RefreshProjectTree();
                 }
                 else if ((TreeNodeTypes)treeViewAdvProject.SelectedNode.Tag == TreeNodeTypes.REWRITES) {
-                    RewriteFunctionTab newTab = new RewriteFunctionTab(this._formMain, treeViewAdvProject.SelectedNode.Parent.Parent.Parent.Text, treeViewAdvProject.SelectedNode.Parent.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Parent.Text, Convert.ToInt32(treeViewAdvProject.SelectedNode.GetNodeCount(true)));
+                    RewriteFunctionTab newTab = new RewriteFunctionTab(this._formMain, treeViewAdvProject.SelectedNode.Parent.Parent.Parent.Text, treeViewAdvProject.SelectedNode.Parent.Parent.Text, "_design/" + treeViewAdvProject.SelectedNode.Parent.Text, treeViewAdvProject.SelectedNode.GetNodeCount(true));
                     _formMain.ShowTab(newTab);
                     // From the folder, the design document is selected through the main form
                     // before the refresh, so its children are reloaded with the new rule.
@@ -1107,7 +1107,7 @@ namespace Kanapes.Docking_Elements {
                         foreach (DocumentInfo designDocument in designDocuments) {
                             // Labels drop the "_design/" prefix. Handlers add it back wherever a
                             // document Id is needed.
-                            TreeNodeAdv designDocumentNode = new TreeNodeAdv(designDocument.Id.Replace("_design/", "").ToString());
+                            TreeNodeAdv designDocumentNode = new TreeNodeAdv(designDocument.Id.Replace("_design/", ""));
                             designDocumentNode.Tag = TreeNodeTypes.DESIGNDOCUMENT;
                             designDocumentNode.LeftImageIndices = new int[] { 3 };
                             TreeNodeAdv designDocumentPlaceholder = new TreeNodeAdv();
@@ -1136,7 +1136,7 @@ namespace Kanapes.Docking_Elements {
                             // Object keys become child labels. They are the attachment names the
                             // attachment handlers send back to the server.
                             foreach (KeyValuePair<String, JToken> attachment in attachments) {
-                                TreeNodeAdv attachmentNode = new TreeNodeAdv(attachment.Key.ToString());
+                                TreeNodeAdv attachmentNode = new TreeNodeAdv(attachment.Key);
                                 attachmentNode.Tag = TreeNodeTypes.ATTACHMENT;
                                 attachmentNode.LeftImageIndices = new int[] { 7 };
                                 attachmentsNode.Nodes.Add(attachmentNode);
@@ -1152,7 +1152,7 @@ namespace Kanapes.Docking_Elements {
                             // Each key in "shows" is a function name, and handlers pass it back as
                             // the show function name.
                             foreach (KeyValuePair<String, JToken> show in shows) {
-                                TreeNodeAdv showNode = new TreeNodeAdv(show.Key.ToString());
+                                TreeNodeAdv showNode = new TreeNodeAdv(show.Key);
                                 showNode.Tag = TreeNodeTypes.SHOW;
                                 showNode.LeftImageIndices = new int[] { 5 };
                                 showNodeParent.Nodes.Add(showNode);
@@ -1166,7 +1166,7 @@ namespace Kanapes.Docking_Elements {
                             listNodeParent.LeftImageIndices = new int[] { 4 };
                             JObject lists = (JObject)JsonConvert.DeserializeObject(doc["lists"].ToString());
                             foreach (KeyValuePair<String, JToken> list in lists) {
-                                TreeNodeAdv listNode = new TreeNodeAdv(list.Key.ToString());
+                                TreeNodeAdv listNode = new TreeNodeAdv(list.Key);
                                 listNode.Tag = TreeNodeTypes.LIST;
                                 listNode.LeftImageIndices = new int[] { 5 };
                                 listNodeParent.Nodes.Add(listNode);
@@ -1180,7 +1180,7 @@ namespace Kanapes.Docking_Elements {
                             viewNodeParent.LeftImageIndices = new int[] { 4 };
                             JObject views = (JObject)JsonConvert.DeserializeObject(doc["views"].ToString());
                             foreach (KeyValuePair<String, JToken> view in views) {
-                                TreeNodeAdv viewNode = new TreeNodeAdv(view.Key.ToString());
+                                TreeNodeAdv viewNode = new TreeNodeAdv(view.Key);
                                 viewNode.Tag = TreeNodeTypes.VIEW;
                                 viewNode.LeftImageIndices = new int[] { 5 };
                                 viewNodeParent.Nodes.Add(viewNode);

@@ -951,9 +951,9 @@ namespace Kanapes.Project_Manager
         /// </summary>
         public ServerInfo(SerializationInfo info, StreamingContext ctxt)
         {
-            Address = ((string)info.GetValue("Address", typeof(string)));
-            Port = ((int)info.GetValue("Port", typeof(int)));
-            UserName = ((string)info.GetValue("UserName", typeof(string)));
+            Address = (string)info.GetValue("Address", typeof(string));
+            Port = (int)info.GetValue("Port", typeof(int));
+            UserName = (string)info.GetValue("UserName", typeof(string));
             Password = UnprotectPassword((string)info.GetValue("Password", typeof(string)));
         }
 

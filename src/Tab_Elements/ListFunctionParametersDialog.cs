@@ -43,7 +43,7 @@ namespace Kanapes.Tab_Elements
                 JObject views = (JObject)JsonConvert.DeserializeObject(document_json["views"].ToString());
                 foreach (KeyValuePair<String, JToken> view_pair in views)
                 {
-                    this.comboBoxView.Items.Add(view_pair.Key.ToString());
+                    this.comboBoxView.Items.Add(view_pair.Key);
                 }
             }
 
@@ -61,7 +61,7 @@ namespace Kanapes.Tab_Elements
                     this.view = view;
                     // A view name not among the design document's views gives index -1, which
                     // leaves nothing selected.
-                    this.comboBoxView.SelectedIndex = this.comboBoxView.Items.IndexOf(view.ToString());
+                    this.comboBoxView.SelectedIndex = this.comboBoxView.Items.IndexOf(view);
                 }
                 else
                 {

@@ -105,7 +105,7 @@ namespace Kanapes.Tab_Elements
                         // header names make Columns.Add throw, which also drops the grid view.
                         foreach (string columnName in headerRow.Split(",".ToCharArray()))
                         {
-                            myDataSet.Tables["List Results"].Columns.Add(columnName.ToString());
+                            myDataSet.Tables["List Results"].Columns.Add(columnName);
                         }
 
                         // Everything after the first newline is a data row. Splitting on '\n'
@@ -389,7 +389,7 @@ namespace Kanapes.Tab_Elements
                                     .Substring(0, listResult.ContentString.IndexOf("\n"));
                             foreach (string columnName in headerRow.Split(",".ToCharArray()))
                             {
-                                myDataSet.Tables["List Results"].Columns.Add(columnName.ToString());
+                                myDataSet.Tables["List Results"].Columns.Add(columnName);
                             }
 
                             string[] fileRows =

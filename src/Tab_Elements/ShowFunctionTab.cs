@@ -41,7 +41,7 @@ namespace Kanapes.Tab_Elements
             this._document = document;
             this._show = show;
 
-            (this as Form).Text = "_show/" + this._show;
+            this.Text = "_show/" + this._show;
             labelDocumentName.Text = _database + "/" + _document + "/_show/" + _show;
 
             UpdateEditorConfiguration();
