@@ -73,17 +73,17 @@ namespace Kanapes
 
         private void Load()
         {
-            JObject joo;
+            JObject json;
             using (StreamReader reader = new StreamReader(optionsPath))
             {
                 // The text is parsed to a JObject and then serialized back out for PopulateObject.
                 // Only keys present in the file are applied, so any missing key keeps its default
                 // CLR value, for example 0 or null.
-                joo = (JObject)JsonConvert.DeserializeObject(reader.ReadToEnd());
+                json = (JObject)JsonConvert.DeserializeObject(reader.ReadToEnd());
                 reader.Close();
             }
 
-            JsonConvert.PopulateObject(joo.ToString(), this);
+            JsonConvert.PopulateObject(json.ToString(), this);
         }
     }
 }

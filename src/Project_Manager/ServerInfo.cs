@@ -99,10 +99,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DatabaseExists", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
             
             return false;
@@ -123,12 +123,12 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.CreateDatabase", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
                 // The database name and server address are included so the log line identifies
                 // which create request failed.
-                _formMain.LogAppend("Error creating new Database: " + dbName + " on Server: " + this.Address + ". " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("Error creating new Database: " + dbName + " on Server: " + this.Address + ". " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return false;
@@ -146,10 +146,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteDatabase", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return false;
@@ -171,10 +171,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetDatabases", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -192,10 +192,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DocumentExists", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
             
             return false;
@@ -216,10 +216,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.CreateDocument", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -240,10 +240,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.UpdateDocument", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -264,10 +264,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteDocument", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return false;
@@ -289,10 +289,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.CopyDocument", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -310,10 +310,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetDocuments", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -335,10 +335,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetDocuments", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -359,10 +359,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetDocumentAsJson", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -384,10 +384,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetDocumentAsJson", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -408,10 +408,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetDocumentAsJson", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -433,10 +433,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.SetListFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -455,10 +455,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteListFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -477,10 +477,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetDesignDocuments", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return null;
@@ -498,10 +498,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.ExistsShowFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return false;
@@ -522,10 +522,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetShowFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -543,10 +543,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.SetShowFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -562,10 +562,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteShowFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -581,10 +581,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.ExistsListFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return false;
@@ -602,10 +602,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetListFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -623,10 +623,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.SetListFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -642,10 +642,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteListFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
             
         }
@@ -685,10 +685,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.ExistsViewFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return false;
@@ -709,10 +709,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.SetViewFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -728,10 +728,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteViewFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -747,10 +747,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetMapFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -768,10 +768,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetReduceFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -793,10 +793,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetViewResultAsJSON", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -814,10 +814,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.ExistsValidateFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return false;
@@ -835,10 +835,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetValidateFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -856,10 +856,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.SetValidateFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -875,10 +875,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteValidateFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -898,10 +898,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.GetRewriteFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
 
             return String.Empty;
@@ -919,10 +919,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.SetRewriteFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
 
@@ -938,10 +938,10 @@ namespace Kanapes.Project_Manager
                 _formMain.LogAppend("Invalid Server Response! Please check your Username and Password!");
                 ErrorLog.Append("Kanapes.Project_Manager.DeleteRewriteFunction", ex);
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                _formMain.LogAppend("An Error Occured: " + s.Message);
-                ErrorLog.Append(s.Message);
+                _formMain.LogAppend("An Error Occured: " + ex.Message);
+                ErrorLog.Append(ex.Message);
             }
         }
         
