@@ -99,8 +99,8 @@ namespace Kanapes.Tab_Elements
             try
             {
                 // Convert from UTF-8 to ASCII...
-                byte[] utf8bytes = Encoding.Convert(Encoding.UTF8, Encoding.GetEncoding(Encoding.ASCII.EncodingName, new EncoderReplacementFallback(String.Empty), new DecoderExceptionFallback()), Encoding.UTF8.GetBytes(editControlCode.Text.Replace("\n", Environment.NewLine).Trim()));
-                string convertedText = Encoding.ASCII.GetString(utf8bytes);
+                byte[] asciiBytes = Encoding.Convert(Encoding.UTF8, Encoding.GetEncoding(Encoding.ASCII.EncodingName, new EncoderReplacementFallback(String.Empty), new DecoderExceptionFallback()), Encoding.UTF8.GetBytes(editControlCode.Text.Replace("\n", Environment.NewLine).Trim()));
+                string convertedText = Encoding.ASCII.GetString(asciiBytes);
                 serverInfo.SetValidateFunction(_Database, _Document, convertedText.Replace("\u0013", "")); // IMPORTANT: Remove 0x13 character!
                 _formMain.SelectProjectExplorerNode(_Server, _Database, _Document);
                 _formMain.RefreshProjectExplorer();
